@@ -1,0 +1,24 @@
+namespace CPLink3ControlLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Flag value 4288 marks the interface as dual, automation-compatible and dispatchable; calls
+    /// can go through the vtable or by DispId.
+    /// </summary>
+    [TypeLibType(((short)(4288)))]
+    [Guid("4F3A5B89-CBC1-43A6-BD01-755CCA4B545D")]
+    [ComImport()]
+    public interface ICplCfgClient
+    {
+        /// <summary>
+        /// Copies the state of rhs into this object; the argument is marshalled as a COM interface
+        /// pointer.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(5)]
+        void DeepCopy([In()] [MarshalAs(UnmanagedType.Interface)] CplCfgClient rhs);
+    }
+}

@@ -1,0 +1,22 @@
+namespace CPLink3ControlLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Configuration of a remote serial server endpoint.
+    /// </summary>
+    [Guid("4C461165-6741-419F-BB4A-ED1F1DD367C0")]
+    [TypeLibType(((short)(4288)))]
+    [ComImport()]
+    public interface ICplCfgRemoteSerialServer
+    {
+        /// <summary>
+        /// Copies the serial server configuration from rhs into this object.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        void DeepCopy([In()] [MarshalAs(UnmanagedType.Interface)] CplCfgRemoteSerialServer rhs);
+    }
+}

@@ -1,0 +1,23 @@
+namespace CPLink3ControlLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Editable form of a display mode, obtained through GetWritableCopy.
+    /// </summary>
+    [TypeLibType(((short)(4288)))]
+    [Guid("39819498-D40C-44D9-A6F1-AB3B9081DA59")]
+    [ComImport()]
+    public interface ICplDisplayModeWritable
+    {
+        /// <summary>
+        /// Copies from rhs; unlike the other DeepCopy declarations, this parameter has no explicit
+        /// In attribute.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        void DeepCopy([MarshalAs(UnmanagedType.Interface)] CplDisplayModeWritable rhs);
+    }
+}

@@ -1,0 +1,26 @@
+namespace CPLink3ControlLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Read-only display position; edit through a writable copy.
+    /// </summary>
+    [TypeLibType(((short)(4288)))]
+    [Guid("5BF10BEF-FFFA-449C-9238-8BBBFED3F5B1")]
+    [ComImport()]
+    public interface ICplDisplayPosition
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        void DeepCopy([In()] [MarshalAs(UnmanagedType.Interface)] CplDisplayPosition rhs);
+        
+        /// <summary>
+        /// Returns a separate writable copy of the position.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(4)]
+        void GetWritableCopy([Out()] [MarshalAs(UnmanagedType.Interface)] out CplDisplayPositionWritable PositionWritable);
+    }
+}

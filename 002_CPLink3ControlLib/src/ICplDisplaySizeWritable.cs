@@ -1,0 +1,22 @@
+namespace CPLink3ControlLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Editable display size.
+    /// </summary>
+    [TypeLibType(((short)(4288)))]
+    [Guid("22B13AC5-0CD7-479A-A4A3-948D71CAA10A")]
+    [ComImport()]
+    public interface ICplDisplaySizeWritable
+    {
+        /// <summary>
+        /// Copies the size from rhs into this object.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(3)]
+        void DeepCopy([In()] [MarshalAs(UnmanagedType.Interface)] CplDisplaySizeWritable rhs);
+    }
+}

@@ -1,0 +1,22 @@
+namespace CPLink3ControlLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Applies host display settings to the host.
+    /// </summary>
+    [Guid("2C5A6599-75BF-402E-9247-E600733D4417")]
+    [TypeLibType(((short)(4288)))]
+    [ComImport()]
+    public interface ICplHostDisplaySettings
+    {
+        /// <summary>
+        /// Takes the writable collection obtained from ICplHostDisplayColl.GetWritableCopy.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        void Change([In()] [MarshalAs(UnmanagedType.Interface)] CplHostDisplayCollWritable HostDisplaysWritable);
+    }
+}

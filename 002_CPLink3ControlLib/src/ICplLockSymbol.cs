@@ -1,0 +1,22 @@
+namespace CPLink3ControlLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Configuration of the lock symbol.
+    /// </summary>
+    [TypeLibType(((short)(4288)))]
+    [Guid("D87E5884-B33D-411E-B416-4C975160A956")]
+    [ComImport()]
+    public interface ICplLockSymbol
+    {
+        /// <summary>
+        /// Copies the lock symbol settings from rhs into this object.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        void DeepCopy([In()] [MarshalAs(UnmanagedType.Interface)] CplLockSymbol rhs);
+    }
+}
