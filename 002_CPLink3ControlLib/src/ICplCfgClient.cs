@@ -13,6 +13,30 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplCfgClient
     {
+        [DispId(1)]
+        CplCfgGeneral General
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(2)]
+        CplCfgRemoteDisplay RemoteDisplay
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(3)]
+        CplCfgRemoteSerialServer RemoteSerialServer
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(4)]
+        CplCfgRemoteUsbServer RemoteUsbServer
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(4)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
         /// <summary>
         /// Copies the state of rhs into this object; the argument is marshalled as a COM interface
         /// pointer.

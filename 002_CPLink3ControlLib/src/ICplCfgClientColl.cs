@@ -14,6 +14,18 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplCfgClientColl : IEnumerable
     {
+        [DispId(0)]
+        CplCfgClient this[[In] int Index]
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(1)]
+        int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+        }
+
         /// <summary>
         /// DispId -4 is the standard COM id for the new-enum member, which is what makes foreach
         /// work over this collection.

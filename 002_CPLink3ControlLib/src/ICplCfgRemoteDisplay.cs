@@ -12,6 +12,34 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplCfgRemoteDisplay
     {
+        [DispId(1)]
+        bool Active
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [param: In] set;
+        }
+
+        [DispId(2)]
+        bool FitToClientScreenSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [param: In] set;
+        }
+
+        [DispId(3)]
+        bool ForceTcpVideoConnection
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] [param: In] set;
+        }
+
+        [DispId(4)]
+        string HostDisplayDeviceId
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(4)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(4)] [param: In, MarshalAs(UnmanagedType.BStr)] set;
+        }
+
         /// <summary>
         /// Copies the remote display configuration from rhs.
         /// </summary>

@@ -12,6 +12,19 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplCfgRemoteSerialServer
     {
+        [DispId(1)]
+        bool Active
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [param: In] set;
+        }
+
+        [DispId(2)]
+        CplRemoteSerialPortColl RemoteSerialPorts
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
         /// <summary>
         /// Copies the serial server configuration from rhs into this object.
         /// </summary>

@@ -12,11 +12,49 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplCfgRemoteUsbServer
     {
+        [DispId(1)]
+        bool Active
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [param: In] set;
+        }
+
+        [DispId(2)]
+        bool IgnoreClientSideConfiguredUsbDeviceUseLocalList
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [param: In] set;
+        }
+
         /// <summary>
         /// Copies the USB server configuration from rhs into this object.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         void DeepCopy([In()] [MarshalAs(UnmanagedType.Interface)] CplCfgRemoteUsbServer rhs);
+
+        [DispId(4)]
+        CplUsbDeviceMaskColl UsbDeviceBlackList
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(4)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(5)]
+        CplUsbDeviceMaskColl UsbDeviceWhiteList
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(5)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(6)]
+        CplUsbDeviceMaskColl UsbDeviceUseLocalList
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(6)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(7)]
+        CplUsbDeviceMaskColl UsbReservedPortList
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(7)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
     }
 }

@@ -12,6 +12,12 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplConfig
     {
+        [DispId(1)]
+        CplCfgClientColl CfgClients
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
         /// <summary>
         /// Copies the whole configuration tree from rhs into this object.
         /// </summary>

@@ -12,6 +12,24 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplDisplayMode
     {
+        [DispId(1)]
+        CplDisplaySize Size
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(2)]
+        CplDisplayPosition Position
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(3)]
+        ECplDisplayColorResolution ColorResolution
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] get;
+        }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]
         void DeepCopy([In()] [MarshalAs(UnmanagedType.Interface)] CplDisplayMode rhs);

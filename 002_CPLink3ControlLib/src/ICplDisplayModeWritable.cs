@@ -12,6 +12,25 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplDisplayModeWritable
     {
+        [DispId(1)]
+        CplDisplaySizeWritable Size
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(2)]
+        CplDisplayPositionWritable Position
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(3)]
+        ECplDisplayColorResolution ColorResolution
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] [param: In] set;
+        }
+
         /// <summary>
         /// Copies from rhs; unlike the other DeepCopy declarations, this parameter has no explicit
         /// In attribute.

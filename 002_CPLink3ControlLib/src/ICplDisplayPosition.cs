@@ -12,6 +12,18 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplDisplayPosition
     {
+        [DispId(1)]
+        int x
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+        }
+
+        [DispId(2)]
+        int y
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] get;
+        }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         void DeepCopy([In()] [MarshalAs(UnmanagedType.Interface)] CplDisplayPosition rhs);

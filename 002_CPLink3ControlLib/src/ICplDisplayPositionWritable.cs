@@ -12,6 +12,20 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplDisplayPositionWritable
     {
+        [DispId(1)]
+        int x
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [param: In] set;
+        }
+
+        [DispId(2)]
+        int y
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [param: In] set;
+        }
+
         /// <summary>
         /// Copies the position from rhs into this object.
         /// </summary>

@@ -12,6 +12,20 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplDisplaySizeWritable
     {
+        [DispId(1)]
+        int cx
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [param: In] set;
+        }
+
+        [DispId(2)]
+        int cy
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [param: In] set;
+        }
+
         /// <summary>
         /// Copies the size from rhs into this object.
         /// </summary>

@@ -13,6 +13,18 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplHostDisplayColl : IEnumerable
     {
+        [DispId(0)]
+        CplHostDisplay this[[In] int Index]
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(1)]
+        int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+        }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, Cu" +

@@ -12,6 +12,12 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplHostDisplaySettings
     {
+        [DispId(1)]
+        CplHostDisplayColl HostDisplays
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
         /// <summary>
         /// Takes the writable collection obtained from ICplHostDisplayColl.GetWritableCopy.
         /// </summary>

@@ -23,5 +23,35 @@ namespace CPLink3ControlLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(7)]
         void VerifyHardware([In()] [MarshalAs(UnmanagedType.BStr)] string LicenseKey);
+
+        [DispId(2)]
+        string Key
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(3)]
+        ECplLicenseLevel Level
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] get;
+        }
+
+        [DispId(4)]
+        string Owner
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(4)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(5)]
+        string Company
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(5)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(6)]
+        bool VerifiedHardware
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(6)] get;
+        }
     }
 }

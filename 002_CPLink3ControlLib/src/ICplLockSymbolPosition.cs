@@ -12,6 +12,27 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplLockSymbolPosition
     {
+        [DispId(1)]
+        bool Centered
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] [param: In] set;
+        }
+
+        [DispId(2)]
+        int x
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(2)] [param: In] set;
+        }
+
+        [DispId(3)]
+        int y
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] [param: In] set;
+        }
+
         /// <summary>
         /// Copies the lock symbol position from rhs into this object.
         /// </summary>

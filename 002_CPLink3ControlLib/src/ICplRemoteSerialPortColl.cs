@@ -13,6 +13,18 @@ namespace CPLink3ControlLib
     [ComImport()]
     public interface ICplRemoteSerialPortColl : IEnumerable
     {
+        [DispId(0)]
+        CplRemoteSerialPort this[[In] int Index]
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(1)]
+        int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)] [DispId(1)] get;
+        }
+
         /// <summary>
         /// DispId -4 and the custom marshaler give foreach support over the COM enumerator.
         /// </summary>

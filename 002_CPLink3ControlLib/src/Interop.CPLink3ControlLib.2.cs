@@ -77,21 +77,21 @@ namespace CPLink3ControlLib
     /// Coclass wrapper; instances are created through COM by this CLSID, and every member call is
     /// dispatched to the native object, so no managed body exists.
     /// </summary>
-    [ComImport, Guid("7B6617D3-8E48-485A-8FEE-0FADABAA245C"), TypeLibType((short) 2), ClassInterface((short) 0)]
-    public class CplCfgClientClass : ICplCfgClient, CplCfgClient
+    [Guid("7B6617D3-8E48-485A-8FEE-0FADABAA245C"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    public partial class CplCfgClientClass : ICplCfgClient, CplCfgClient
     {
         /// <summary>
         /// Copies the whole state of rhs into this object rather than sharing references with it.
         /// </summary>
-        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgClient rhs);
+        [DispId(5)]
+        public virtual partial void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgClient rhs);
     }
 
-    [ComImport, TypeLibType((short) 2), ClassInterface((short) 0), Guid("B92A09EC-7360-4092-BB90-1B9A95066FD5")]
-    public class CplCfgClientCollClass : ICplCfgClientColl, CplCfgClientColl, IEnumerable
+    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("B92A09EC-7360-4092-BB90-1B9A95066FD5")]
+    public partial class CplCfgClientCollClass : ICplCfgClientColl, CplCfgClientColl, IEnumerable
     {
-        [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Add([In, MarshalAs(UnmanagedType.Interface)] CplCfgClient CfgClient);
+        [DispId(2)]
+        public virtual partial void Add([In, MarshalAs(UnmanagedType.Interface)] CplCfgClient CfgClient);
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgClientColl rhs);
         /// <summary>
@@ -99,8 +99,8 @@ namespace CPLink3ControlLib
         /// framework's custom marshaler, so foreach over this collection calls into the COM object
         /// for each element.
         /// </summary>
-        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        public virtual extern IEnumerator GetEnumerator();
+        [DispId(-4)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        public virtual partial IEnumerator GetEnumerator();
         /// <summary>
         /// Removes the client at the given position; how the index is based and what happens out of
         /// range are decided by the COM object.
@@ -111,65 +111,65 @@ namespace CPLink3ControlLib
         public virtual extern void RemoveAll();
     }
 
-    [Guid("9721FB0F-71E4-4CC3-997A-D9E00E09A591"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport]
-    public class CplCfgGeneralClass : ICplCfgGeneral, CplCfgGeneral
+    [Guid("9721FB0F-71E4-4CC3-997A-D9E00E09A591"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    public partial class CplCfgGeneralClass : ICplCfgGeneral, CplCfgGeneral
     {
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgGeneral rhs);
     }
 
-    [Guid("568D31E2-B250-4B99-96A1-4FE3E9DFEED3"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport]
-    public class CplCfgRemoteDisplayClass : ICplCfgRemoteDisplay, CplCfgRemoteDisplay
+    [Guid("568D31E2-B250-4B99-96A1-4FE3E9DFEED3"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    public partial class CplCfgRemoteDisplayClass : ICplCfgRemoteDisplay, CplCfgRemoteDisplay
     {
         [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgRemoteDisplay rhs);
     }
 
-    [Guid("9976E6D6-9BE1-42DC-8BDB-4E3EA0230FD1"), TypeLibType((short) 2), ComImport, ClassInterface((short) 0)]
-    public class CplCfgRemoteSerialServerClass : ICplCfgRemoteSerialServer, CplCfgRemoteSerialServer
+    [Guid("9976E6D6-9BE1-42DC-8BDB-4E3EA0230FD1"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    public partial class CplCfgRemoteSerialServerClass : ICplCfgRemoteSerialServer, CplCfgRemoteSerialServer
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgRemoteSerialServer rhs);
     }
 
-    [TypeLibType((short) 2), ClassInterface((short) 0), ComImport, Guid("F4F95123-8392-43A7-B51B-B556BF9225ED")]
-    public class CplCfgRemoteUsbServerClass : ICplCfgRemoteUsbServer, CplCfgRemoteUsbServer
+    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("F4F95123-8392-43A7-B51B-B556BF9225ED")]
+    public partial class CplCfgRemoteUsbServerClass : ICplCfgRemoteUsbServer, CplCfgRemoteUsbServer
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgRemoteUsbServer rhs);
     }
 
-    [TypeLibType((short) 2), ComImport, Guid("A48F5922-8991-4E82-9CD1-FF7867F1CA32"), ClassInterface((short) 0)]
-    public class CplCommonClass : ICplCommon, CplCommon
+    [TypeLibType((short) 2), Guid("A48F5922-8991-4E82-9CD1-FF7867F1CA32"), ClassInterface((short) 0)]
+    public partial class CplCommonClass : ICplCommon, CplCommon
     {
-        [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void RegisterCPLink3Service([In] bool Register, [In] bool Silent, [In] bool CalledFromSetup);
+        [DispId(2)]
+        public virtual partial void RegisterCPLink3Service([In] bool Register, [In] bool Silent, [In] bool CalledFromSetup);
     }
 
     /// <summary>
     /// Raises the events of _ICplConfigEvents; the double null terminator in the source-interface
     /// string is the list format ComSourceInterfaces expects.
     /// </summary>
-    [Guid("15ECBEAE-5797-42EC-BD97-735F155E75D5"), ClassInterface((short) 0), ComSourceInterfaces("CPLink3ControlLib._ICplConfigEvents\x0\0"), TypeLibType((short) 2), ComImport]
-    public class CplConfigClass : ICplConfig, CplConfig, _ICplConfigEvents_Event
+    [Guid("15ECBEAE-5797-42EC-BD97-735F155E75D5"), ClassInterface((short) 0), ComSourceInterfaces("CPLink3ControlLib._ICplConfigEvents\x0\0"), TypeLibType((short) 2)]
+    public partial class CplConfigClass : ICplConfig, CplConfig, _ICplConfigEvents_Event
     {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
-        public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplConfig rhs);
+        [DispId(2)]
+        public virtual partial void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplConfig rhs);
     }
 
-    [ClassInterface((short) 0), TypeLibType((short) 2), ComSourceInterfaces("CPLink3ControlLib._ICplConfigReaderEvents\x0\0"), Guid("3AA83A91-13F7-4DF1-B07D-56F26DDF113C"), ComImport]
-    public class CplConfigReaderClass : ICplConfigReader, CplConfigReader, _ICplConfigReaderEvents_Event
+    [ClassInterface((short) 0), TypeLibType((short) 2), ComSourceInterfaces("CPLink3ControlLib._ICplConfigReaderEvents\x0\0"), Guid("3AA83A91-13F7-4DF1-B07D-56F26DDF113C")]
+    public partial class CplConfigReaderClass : ICplConfigReader, CplConfigReader, _ICplConfigReaderEvents_Event
     {
         /// <summary>
         /// Returns a new configuration through the out parameter and reports problems by updating
         /// the status object passed by reference, so the caller supplies that status object.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
-        public virtual extern void RetrieveConfig([Out, MarshalAs(UnmanagedType.Interface)] out CplConfig CplConfig, [In, MarshalAs(UnmanagedType.Interface), Out] ref CplConfigStatus ConfigStatus);
+        [DispId(1)]
+        public virtual partial void RetrieveConfig([Out, MarshalAs(UnmanagedType.Interface)] out CplConfig CplConfig, [In, MarshalAs(UnmanagedType.Interface), Out] ref CplConfigStatus ConfigStatus);
     }
 
-    [ClassInterface((short) 0), ComImport, TypeLibType((short) 2), Guid("537845AA-73F5-43D0-84ED-748AEAB22F7E")]
-    public class CplConfigValidatorClass : ICplConfigValidator, CplConfigValidator
+    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("537845AA-73F5-43D0-84ED-748AEAB22F7E")]
+    public partial class CplConfigValidatorClass : ICplConfigValidator, CplConfigValidator
     {
         /// <summary>
         /// Validation does not change the configuration; its findings go into the status object
@@ -179,20 +179,20 @@ namespace CPLink3ControlLib
         public virtual extern void ValidateConfig([In, MarshalAs(UnmanagedType.Interface)] CplConfig CplConfig, [In, Out, MarshalAs(UnmanagedType.Interface)] ref CplConfigStatus ConfigStatus);
     }
 
-    [ClassInterface((short) 0), Guid("AD55083E-6002-473A-92D5-DE5F1771E981"), ComSourceInterfaces("CPLink3ControlLib._ICplConfigWriterEvents\x0\0"), TypeLibType((short) 2), ComImport]
-    public class CplConfigWriterClass : ICplConfigWriter, CplConfigWriter, _ICplConfigWriterEvents_Event
+    [ClassInterface((short) 0), Guid("AD55083E-6002-473A-92D5-DE5F1771E981"), ComSourceInterfaces("CPLink3ControlLib._ICplConfigWriterEvents\x0\0"), TypeLibType((short) 2)]
+    public partial class CplConfigWriterClass : ICplConfigWriter, CplConfigWriter, _ICplConfigWriterEvents_Event
     {
         /// <summary>
         /// Starts applying the configuration; the name and the event source on this class indicate
         /// completion is reported through _ICplConfigWriterEvents, while status passed by reference
         /// carries immediate results.
         /// </summary>
-        [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void ApplyConfigStart([In, MarshalAs(UnmanagedType.Interface)] CplConfig CplConfig, [In, MarshalAs(UnmanagedType.Interface), Out] ref CplConfigStatus ConfigStatus);
+        [DispId(1)]
+        public virtual partial void ApplyConfigStart([In, MarshalAs(UnmanagedType.Interface)] CplConfig CplConfig, [In, MarshalAs(UnmanagedType.Interface), Out] ref CplConfigStatus ConfigStatus);
     }
 
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("E6404C84-5A24-4E68-B0B3-0A7E5F5C7BB6"), ComImport]
-    public class CplDisplayModeClass : ICplDisplayMode, CplDisplayMode
+    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("E6404C84-5A24-4E68-B0B3-0A7E5F5C7BB6")]
+    public partial class CplDisplayModeClass : ICplDisplayMode, CplDisplayMode
     {
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplDisplayMode rhs);
@@ -204,17 +204,17 @@ namespace CPLink3ControlLib
         public virtual extern void GetWritableCopy([MarshalAs(UnmanagedType.Interface)] out CplDisplayModeWritable DisplayModeWritable);
     }
 
-    [ClassInterface((short) 0), ComImport, TypeLibType((short) 2), Guid("B5B92D09-2D96-4457-88F8-85B1A0CC1993")]
-    public class CplDisplayModeCollClass : ICplDisplayModeColl, CplDisplayModeColl, IEnumerable
+    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("B5B92D09-2D96-4457-88F8-85B1A0CC1993")]
+    public partial class CplDisplayModeCollClass : ICplDisplayModeColl, CplDisplayModeColl, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplDisplayModeColl rhs);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        public virtual extern IEnumerator GetEnumerator();
+        [DispId(-4)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        public virtual partial IEnumerator GetEnumerator();
     }
 
-    [ClassInterface((short) 0), TypeLibType((short) 2), ComImport, Guid("517CA628-AADB-4DB7-8030-44E6C80CC3E2")]
-    public class CplDisplayModeWritableClass : ICplDisplayModeWritable, CplDisplayModeWritable
+    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("517CA628-AADB-4DB7-8030-44E6C80CC3E2")]
+    public partial class CplDisplayModeWritableClass : ICplDisplayModeWritable, CplDisplayModeWritable
     {
         /// <summary>
         /// Unlike the other DeepCopy methods, rhs carries no In attribute here, so it takes the
@@ -224,8 +224,8 @@ namespace CPLink3ControlLib
         public virtual extern void DeepCopy([MarshalAs(UnmanagedType.Interface)] CplDisplayModeWritable rhs);
     }
 
-    [ClassInterface((short) 0), ComImport, TypeLibType((short) 2), Guid("D39B66AF-B71C-425F-9E40-3B596B619A7B")]
-    public class CplDisplayPositionClass : ICplDisplayPosition, CplDisplayPosition
+    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("D39B66AF-B71C-425F-9E40-3B596B619A7B")]
+    public partial class CplDisplayPositionClass : ICplDisplayPosition, CplDisplayPosition
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplDisplayPosition rhs);
@@ -236,15 +236,15 @@ namespace CPLink3ControlLib
         public virtual extern void GetWritableCopy([MarshalAs(UnmanagedType.Interface)] out CplDisplayPositionWritable PositionWritable);
     }
 
-    [TypeLibType((short) 2), ClassInterface((short) 0), ComImport, Guid("01E003DC-873B-416C-A057-6275E3AE07B4")]
-    public class CplDisplayPositionWritableClass : ICplDisplayPositionWritable, CplDisplayPositionWritable
+    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("01E003DC-873B-416C-A057-6275E3AE07B4")]
+    public partial class CplDisplayPositionWritableClass : ICplDisplayPositionWritable, CplDisplayPositionWritable
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([MarshalAs(UnmanagedType.Interface)] CplDisplayPositionWritable rhs);
     }
 
-    [TypeLibType((short) 2), ComImport, ClassInterface((short) 0), Guid("393393BB-FCA1-4CAB-907F-519D2606AF7F")]
-    public class CplDisplaySizeClass : ICplDisplaySize, CplDisplaySize
+    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("393393BB-FCA1-4CAB-907F-519D2606AF7F")]
+    public partial class CplDisplaySizeClass : ICplDisplaySize, CplDisplaySize
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplDisplaySize rhs);
@@ -255,15 +255,15 @@ namespace CPLink3ControlLib
         public virtual extern void GetWritableCopy([MarshalAs(UnmanagedType.Interface)] out CplDisplaySizeWritable SizeWritable);
     }
 
-    [TypeLibType((short) 2), Guid("2764789F-5933-4590-90F3-56CAB52C7D2D"), ClassInterface((short) 0), ComImport]
-    public class CplDisplaySizeWritableClass : ICplDisplaySizeWritable, CplDisplaySizeWritable
+    [TypeLibType((short) 2), Guid("2764789F-5933-4590-90F3-56CAB52C7D2D"), ClassInterface((short) 0)]
+    public partial class CplDisplaySizeWritableClass : ICplDisplaySizeWritable, CplDisplaySizeWritable
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplDisplaySizeWritable rhs);
     }
 
-    [Guid("D85A4755-2785-426B-95C8-FA8C4906F374"), TypeLibType((short) 2), ComImport, ClassInterface((short) 0)]
-    public class CplHidFocusClass : ICplHidFocus, CplHidFocus
+    [Guid("D85A4755-2785-426B-95C8-FA8C4906F374"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    public partial class CplHidFocusClass : ICplHidFocus, CplHidFocus
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplHidFocus rhs);

@@ -7,9 +7,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("956CF420-7DF5-41DB-BA04-733B7DA879FC")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplHostDisplayClass : ICplHostDisplay, CplHostDisplay {
+    public partial class CplHostDisplayClass : ICplHostDisplay, CplHostDisplay {
 
         /// <summary>
         /// CPLink3ControlLib.CplHostDisplay.DeepCopy メソッドのラッパー。
@@ -31,17 +30,15 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("EA59FF4D-C3E5-4431-BC94-E257C64443EE")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplHostDisplayCollClass : ICplHostDisplayColl, CplHostDisplayColl, global::System.Collections.IEnumerable {
+    public partial class CplHostDisplayCollClass : ICplHostDisplayColl, CplHostDisplayColl, global::System.Collections.IEnumerable {
 
         /// <summary>
         /// CPLink3ControlLib.CplHostDisplayColl._NewEnum プロパティのラッパー。
         /// </summary>
         [DispId(-4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        public virtual extern global::System.Collections.IEnumerator GetEnumerator();
+        public virtual partial global::System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
         /// CPLink3ControlLib.CplHostDisplayColl.DeepCopy メソッドのラッパー。
@@ -54,8 +51,7 @@ namespace CPLink3ControlLib {
         /// CPLink3ControlLib.CplHostDisplayColl.GetWritableCopy メソッドのラッパー。
         /// </summary>
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetWritableCopy([MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplHostDisplayCollWritable HostDisplaysWritable);
+        public virtual partial void GetWritableCopy([MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplHostDisplayCollWritable HostDisplaysWritable);
     }
 
     /// <summary>
@@ -63,17 +59,15 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("0508F856-A612-4C45-AD97-CC9C245AA161")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplHostDisplayCollWritableClass : ICplHostDisplayCollWritable, CplHostDisplayCollWritable, global::System.Collections.IEnumerable {
+    public partial class CplHostDisplayCollWritableClass : ICplHostDisplayCollWritable, CplHostDisplayCollWritable, global::System.Collections.IEnumerable {
 
         /// <summary>
         /// CPLink3ControlLib.CplHostDisplayCollWritable._NewEnum プロパティのラッパー。
         /// </summary>
         [DispId(-4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        public virtual extern global::System.Collections.IEnumerator GetEnumerator();
+        public virtual partial global::System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
         /// CPLink3ControlLib.CplHostDisplayCollWritable.DeepCopy メソッドのラッパー。
@@ -88,17 +82,15 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("4375D6FB-2FFF-4728-8980-DAC553ED5BE2")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("CPLink3ControlLib._ICplHostDisplaySettingsEvents\0\0")]
-    public class CplHostDisplaySettingsClass : ICplHostDisplaySettings, CplHostDisplaySettings, _ICplHostDisplaySettingsEvents_Event {
+    public partial class CplHostDisplaySettingsClass : ICplHostDisplaySettings, CplHostDisplaySettings, _ICplHostDisplaySettingsEvents_Event {
 
         /// <summary>
         /// CPLink3ControlLib.CplHostDisplaySettings.Change メソッドのラッパー。
         /// </summary>
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Change([In] [MarshalAs(UnmanagedType.Interface)] CplHostDisplayCollWritable HostDisplaysWritable);
+        public virtual partial void Change([In] [MarshalAs(UnmanagedType.Interface)] CplHostDisplayCollWritable HostDisplaysWritable);
     }
 
     /// <summary>
@@ -106,9 +98,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("15A5E5C6-C937-4A39-B128-73ACD448E129")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplHostDisplayWritableClass : ICplHostDisplayWritable, CplHostDisplayWritable {
+    public partial class CplHostDisplayWritableClass : ICplHostDisplayWritable, CplHostDisplayWritable {
 
         /// <summary>
         /// CPLink3ControlLib.CplHostDisplayWritable.DeepCopy メソッドのラッパー。
@@ -123,23 +114,20 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("2E554F09-27FC-4B43-A79C-C73207C78DCB")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplLicenseInfoClass : ICplLicenseInfo, CplLicenseInfo {
+    public partial class CplLicenseInfoClass : ICplLicenseInfo, CplLicenseInfo {
 
         /// <summary>
         /// CPLink3ControlLib.CplLicenseInfo.Retrieve メソッドのラッパー。
         /// </summary>
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Retrieve();
+        public virtual partial void Retrieve();
 
         /// <summary>
         /// CPLink3ControlLib.CplLicenseInfo.VerifyHardware メソッドのラッパー。
         /// </summary>
         [DispId(7)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void VerifyHardware([In] [MarshalAs(UnmanagedType.BStr)] string LicenseKey);
+        public virtual partial void VerifyHardware([In] [MarshalAs(UnmanagedType.BStr)] string LicenseKey);
     }
 
     /// <summary>
@@ -147,9 +135,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("F6A982ED-2FA1-48B9-A88A-9B9B6AF874BE")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplLockSymbolClass : ICplLockSymbol, CplLockSymbol {
+    public partial class CplLockSymbolClass : ICplLockSymbol, CplLockSymbol {
 
         /// <summary>
         /// CPLink3ControlLib.CplLockSymbol.DeepCopy メソッドのラッパー。
@@ -164,9 +151,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("F1EFCAC1-4618-4658-84F9-75582C94134A")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplLockSymbolPositionClass : ICplLockSymbolPosition, CplLockSymbolPosition {
+    public partial class CplLockSymbolPositionClass : ICplLockSymbolPosition, CplLockSymbolPosition {
 
         /// <summary>
         /// CPLink3ControlLib.CplLockSymbolPosition.DeepCopy メソッドのラッパー。
@@ -181,9 +167,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("EEB8D499-23E5-435C-B758-C796D4025653")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplRemoteSerialPortClass : ICplRemoteSerialPort, CplRemoteSerialPort {
+    public partial class CplRemoteSerialPortClass : ICplRemoteSerialPort, CplRemoteSerialPort {
 
         /// <summary>
         /// CPLink3ControlLib.CplRemoteSerialPort.DeepCopy メソッドのラッパー。
@@ -198,45 +183,39 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("E3265E5D-5556-40A1-BE32-186894E7FE85")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplRemoteSerialPortCollClass : ICplRemoteSerialPortColl, CplRemoteSerialPortColl, global::System.Collections.IEnumerable {
+    public partial class CplRemoteSerialPortCollClass : ICplRemoteSerialPortColl, CplRemoteSerialPortColl, global::System.Collections.IEnumerable {
 
         /// <summary>
         /// CPLink3ControlLib.CplRemoteSerialPortColl._NewEnum プロパティのラッパー。
         /// </summary>
         [DispId(-4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        public virtual extern global::System.Collections.IEnumerator GetEnumerator();
+        public virtual partial global::System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
         /// CPLink3ControlLib.CplRemoteSerialPortColl.Add メソッドのラッパー。
         /// </summary>
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Add([In] [MarshalAs(UnmanagedType.Interface)] CplRemoteSerialPort CfgClient);
+        public virtual partial void Add([In] [MarshalAs(UnmanagedType.Interface)] CplRemoteSerialPort CfgClient);
 
         /// <summary>
         /// CPLink3ControlLib.CplRemoteSerialPortColl.Remove メソッドのラッパー。
         /// </summary>
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Remove([In] int Index);
+        public virtual partial void Remove([In] int Index);
 
         /// <summary>
         /// CPLink3ControlLib.CplRemoteSerialPortColl.RemoveAll メソッドのラッパー。
         /// </summary>
         [DispId(4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void RemoveAll();
+        public virtual partial void RemoveAll();
 
         /// <summary>
         /// CPLink3ControlLib.CplRemoteSerialPortColl.DeepCopy メソッドのラッパー。
         /// </summary>
         [DispId(5)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void DeepCopy([In] [MarshalAs(UnmanagedType.Interface)] CplRemoteSerialPortColl rhs);
+        public virtual partial void DeepCopy([In] [MarshalAs(UnmanagedType.Interface)] CplRemoteSerialPortColl rhs);
     }
 
     /// <summary>
@@ -244,9 +223,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("D3263808-1439-4BAD-8FDF-6D36FA157F1E")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplSplitScreenSettingsClass : ICplSplitScreenSettings, CplSplitScreenSettings {
+    public partial class CplSplitScreenSettingsClass : ICplSplitScreenSettings, CplSplitScreenSettings {
 
         /// <summary>
         /// CPLink3ControlLib.CplSplitScreenSettings.DeepCopy メソッドのラッパー。
@@ -261,10 +239,9 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("DDFB115D-9EF5-4D58-BF4D-60C7704D232F")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("CPLink3ControlLib._ICplStateGraphicsClientEvents\0\0")]
-    public class CplStateGraphicsClientClass : ICplStateGraphicsClient, CplStateGraphicsClient, _ICplStateGraphicsClientEvents_Event {
+    public partial class CplStateGraphicsClientClass : ICplStateGraphicsClient, CplStateGraphicsClient, _ICplStateGraphicsClientEvents_Event {
 
         /// <summary>
         /// CPLink3ControlLib.CplStateGraphicsClient.GetCurrentState メソッドのラッパー。
@@ -279,34 +256,30 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("504DB3C4-5303-4F68-9E6F-3D871E7CB85A")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("CPLink3ControlLib._ICplStateGlobalEvents\0\0")]
-    public class CplStateReaderClass : ICplStateReader, CplStateReader, _ICplStateGlobalEvents_Event {
+    public partial class CplStateReaderClass : ICplStateReader, CplStateReader, _ICplStateGlobalEvents_Event {
 
         /// <summary>
         /// CPLink3ControlLib.CplStateReader.RetrieveStateRemoteUsbServer メソッドのラッパー。
         /// </summary>
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern global::CPLink3ControlLib.CplStateRemoteUsbServer RetrieveStateRemoteUsbServer([In] uint IpAddress);
+        public virtual partial global::CPLink3ControlLib.CplStateRemoteUsbServer RetrieveStateRemoteUsbServer([In] uint IpAddress);
 
         /// <summary>
         /// CPLink3ControlLib.CplStateReader.RetrieveStateGraphicsClient メソッドのラッパー。
         /// </summary>
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern global::CPLink3ControlLib.CplStateGraphicsClient RetrieveStateGraphicsClient([In] uint IpAddress);
+        public virtual partial global::CPLink3ControlLib.CplStateGraphicsClient RetrieveStateGraphicsClient([In] uint IpAddress);
 
         /// <summary>
         /// CPLink3ControlLib.CplStateReader.RetrieveStateRemoteSerialPortServer メソッドのラッパー。
         /// </summary>
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern global::CPLink3ControlLib.CplStateRemoteSerialPortServer RetrieveStateRemoteSerialPortServer([In] uint IpAddress);
+        public virtual partial global::CPLink3ControlLib.CplStateRemoteSerialPortServer RetrieveStateRemoteSerialPortServer([In] uint IpAddress);
     }
 
     /// <summary>
@@ -314,17 +287,15 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("AEC2075C-4DBF-4DEA-A7C3-16F6D4FEE88E")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("CPLink3ControlLib._ICplStateRemoteSerialPortServerEvents\0\0")]
-    public class CplStateRemoteSerialPortServerClass : ICplStateRemoteSerialPortServer, CplStateRemoteSerialPortServer, _ICplStateRemoteSerialPortServerEvents_Event {
+    public partial class CplStateRemoteSerialPortServerClass : ICplStateRemoteSerialPortServer, CplStateRemoteSerialPortServer, _ICplStateRemoteSerialPortServerEvents_Event {
 
         /// <summary>
         /// CPLink3ControlLib.CplStateRemoteSerialPortServer.GetCurrentState メソッドのラッパー。
         /// </summary>
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetCurrentState([MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplStateOpState OpState, [MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplRemoteSerialPortColl RemoteSerialPorts);
+        public virtual partial void GetCurrentState([MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplStateOpState OpState, [MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplRemoteSerialPortColl RemoteSerialPorts);
     }
 
     /// <summary>
@@ -332,17 +303,15 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("4D9FD064-2846-4C2B-A30E-6AC345CC6937")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("CPLink3ControlLib._ICplStateRemoteUsbServerEvents\0\0")]
-    public class CplStateRemoteUsbServerClass : ICplStateRemoteUsbServer, CplStateRemoteUsbServer, _ICplStateRemoteUsbServerEvents_Event {
+    public partial class CplStateRemoteUsbServerClass : ICplStateRemoteUsbServer, CplStateRemoteUsbServer, _ICplStateRemoteUsbServerEvents_Event {
 
         /// <summary>
         /// CPLink3ControlLib.CplStateRemoteUsbServer.GetCurrentState メソッドのラッパー。
         /// </summary>
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void GetCurrentState([MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplStateOpState OpState, [MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplUsbDeviceInfoColl UsbDeviceInfos, [MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplUsbDeviceMaskCollReadOnly UseLocalListClientSideConfigured);
+        public virtual partial void GetCurrentState([MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplStateOpState OpState, [MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplUsbDeviceInfoColl UsbDeviceInfos, [MarshalAs(UnmanagedType.Interface)] out global::CPLink3ControlLib.CplUsbDeviceMaskCollReadOnly UseLocalListClientSideConfigured);
     }
 
     /// <summary>
@@ -350,16 +319,14 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("8DCACF28-E693-47E6-9DCD-525F04EF763E")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplUsbBkDeviceHelperClass : ICplUsbBkDeviceHelper, CplUsbBkDeviceHelper {
+    public partial class CplUsbBkDeviceHelperClass : ICplUsbBkDeviceHelper, CplUsbBkDeviceHelper {
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbBkDeviceHelper.WriteDeviceNumber メソッドのラッパー。
         /// </summary>
         [DispId(1)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void WriteDeviceNumber([In] [MarshalAs(UnmanagedType.Interface)] CplUsbBkDeviceInfo pCplUsbBkDeviceInfo, [In] byte NewDeviceNumber);
+        public virtual partial void WriteDeviceNumber([In] [MarshalAs(UnmanagedType.Interface)] CplUsbBkDeviceInfo pCplUsbBkDeviceInfo, [In] byte NewDeviceNumber);
     }
 
     /// <summary>
@@ -367,9 +334,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("7CB17206-44AD-4122-9F80-42F0077A8738")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplUsbDeviceInfoClass : ICplUsbDeviceInfo, CplUsbDeviceInfo {
+    public partial class CplUsbDeviceInfoClass : ICplUsbDeviceInfo, CplUsbDeviceInfo {
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceInfo.DeepCopy メソッドのラッパー。
@@ -384,17 +350,15 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("2A695C5A-EEAF-430F-8B62-B5F304AE2FFD")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplUsbDeviceInfoCollClass : ICplUsbDeviceInfoColl, CplUsbDeviceInfoColl, global::System.Collections.IEnumerable {
+    public partial class CplUsbDeviceInfoCollClass : ICplUsbDeviceInfoColl, CplUsbDeviceInfoColl, global::System.Collections.IEnumerable {
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceInfoColl._NewEnum プロパティのラッパー。
         /// </summary>
         [DispId(-4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        public virtual extern global::System.Collections.IEnumerator GetEnumerator();
+        public virtual partial global::System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceInfoColl.DeepCopy メソッドのラッパー。
@@ -409,16 +373,14 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("67E34EBC-407F-496A-9B7B-E6CB8581F082")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplUsbDeviceMaskClass : ICplUsbDeviceMask, CplUsbDeviceMask {
+    public partial class CplUsbDeviceMaskClass : ICplUsbDeviceMask, CplUsbDeviceMask {
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceMask.DeepCopy メソッドのラッパー。
         /// </summary>
         [DispId(7)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void DeepCopy([In] [MarshalAs(UnmanagedType.Interface)] CplUsbDeviceMask rhs);
+        public virtual partial void DeepCopy([In] [MarshalAs(UnmanagedType.Interface)] CplUsbDeviceMask rhs);
     }
 
     /// <summary>
@@ -426,45 +388,39 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("D49DE1FC-BE04-4331-A2DF-201430AAF188")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplUsbDeviceMaskCollClass : ICplUsbDeviceMaskColl, CplUsbDeviceMaskColl, global::System.Collections.IEnumerable {
+    public partial class CplUsbDeviceMaskCollClass : ICplUsbDeviceMaskColl, CplUsbDeviceMaskColl, global::System.Collections.IEnumerable {
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceMaskColl._NewEnum プロパティのラッパー。
         /// </summary>
         [DispId(-4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        public virtual extern global::System.Collections.IEnumerator GetEnumerator();
+        public virtual partial global::System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceMaskColl.Add メソッドのラッパー。
         /// </summary>
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Add([In] [MarshalAs(UnmanagedType.Interface)] CplUsbDeviceMask UsbDeviceMask);
+        public virtual partial void Add([In] [MarshalAs(UnmanagedType.Interface)] CplUsbDeviceMask UsbDeviceMask);
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceMaskColl.Remove メソッドのラッパー。
         /// </summary>
         [DispId(3)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void Remove([In] int Index);
+        public virtual partial void Remove([In] int Index);
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceMaskColl.RemoveAll メソッドのラッパー。
         /// </summary>
         [DispId(4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void RemoveAll();
+        public virtual partial void RemoveAll();
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceMaskColl.DeepCopy メソッドのラッパー。
         /// </summary>
         [DispId(5)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void DeepCopy([In] [MarshalAs(UnmanagedType.Interface)] CplUsbDeviceMaskColl rhs);
+        public virtual partial void DeepCopy([In] [MarshalAs(UnmanagedType.Interface)] CplUsbDeviceMaskColl rhs);
     }
 
     /// <summary>
@@ -472,9 +428,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("86BBB1C5-049F-41A3-9AAC-946C0238445C")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplUsbDeviceMaskCollReadOnlyClass : ICplUsbDeviceMaskCollReadOnly, CplUsbDeviceMaskCollReadOnly, global::System.Collections.IEnumerable {
+    public partial class CplUsbDeviceMaskCollReadOnlyClass : ICplUsbDeviceMaskCollReadOnly, CplUsbDeviceMaskCollReadOnly, global::System.Collections.IEnumerable {
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceMaskCollReadOnly._NewEnum プロパティのラッパー。
@@ -488,8 +443,7 @@ namespace CPLink3ControlLib {
         /// CPLink3ControlLib.CplUsbDeviceMaskCollReadOnly.DeepCopy メソッドのラッパー。
         /// </summary>
         [DispId(2)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void DeepCopy([In] [MarshalAs(UnmanagedType.Interface)] CplUsbDeviceMaskCollReadOnly rhs);
+        public virtual partial void DeepCopy([In] [MarshalAs(UnmanagedType.Interface)] CplUsbDeviceMaskCollReadOnly rhs);
     }
 
     /// <summary>
@@ -497,9 +451,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("F72D6607-42A8-4976-BBB1-CCF6F24C9DD3")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplUsbDeviceMaskReadOnlyClass : ICplUsbDeviceMaskReadOnly, CplUsbDeviceMaskReadOnly {
+    public partial class CplUsbDeviceMaskReadOnlyClass : ICplUsbDeviceMaskReadOnly, CplUsbDeviceMaskReadOnly {
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbDeviceMaskReadOnly.DeepCopy メソッドのラッパー。
@@ -514,9 +467,8 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("1F64ABFA-00DA-40DB-A6A5-4DEBE30D97DF")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplUsbInterfaceInfoClass : ICplUsbInterfaceInfo, CplUsbInterfaceInfo {
+    public partial class CplUsbInterfaceInfoClass : ICplUsbInterfaceInfo, CplUsbInterfaceInfo {
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbInterfaceInfo.DeepCopy メソッドのラッパー。
@@ -531,17 +483,15 @@ namespace CPLink3ControlLib {
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("7EE89758-5ECE-4143-A022-6E5E468584FA")]
-    [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
-    public class CplUsbInterfaceInfoCollClass : ICplUsbInterfaceInfoColl, CplUsbInterfaceInfoColl, global::System.Collections.IEnumerable {
+    public partial class CplUsbInterfaceInfoCollClass : ICplUsbInterfaceInfoColl, CplUsbInterfaceInfoColl, global::System.Collections.IEnumerable {
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbInterfaceInfoColl._NewEnum プロパティのラッパー。
         /// </summary>
         [DispId(-4)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        public virtual extern global::System.Collections.IEnumerator GetEnumerator();
+        public virtual partial global::System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
         /// CPLink3ControlLib.CplUsbInterfaceInfoColl.DeepCopy メソッドのラッパー。

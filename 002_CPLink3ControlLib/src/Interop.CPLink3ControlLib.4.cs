@@ -52,6 +52,66 @@ namespace CPLink3ControlLib {
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void DeepCopy([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] CplUsbDeviceInfo rhs);
+
+        [DispId(2)]
+        string Product
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(3)]
+        string Manufacturer
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(4)]
+        string SerialNumber
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(4)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(5)]
+        ushort VendorId
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(5)] get;
+        }
+
+        [DispId(6)]
+        ushort ProductId
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(6)] get;
+        }
+
+        [DispId(7)]
+        CplUsbInterfaceInfoColl UsbInterfaceInfos
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(7)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(8)]
+        bool IsUsedOnUDS
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(8)] get;
+        }
+
+        [DispId(9)]
+        bool IsInBlackList
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(9)] get;
+        }
+
+        [DispId(10)]
+        bool IsInWhiteList
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(10)] get;
+        }
+
+        [DispId(11)]
+        bool IsBkDevice
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(11)] get;
+        }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -84,6 +144,48 @@ namespace CPLink3ControlLib {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("44A34E8F-2350-4C55-86FC-746084577668")]
     public interface ICplUsbDeviceMask {
+        [DispId(1)]
+        string Name
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(1)] [param: In, MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(2)]
+        ushort VendorId
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(2)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(2)] [param: In] set;
+        }
+
+        [DispId(3)]
+        ushort ProductId
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(3)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(3)] [param: In] set;
+        }
+
+        [DispId(4)]
+        byte InterfaceClass
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(4)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(4)] [param: In] set;
+        }
+
+        [DispId(5)]
+        byte InterfaceSubClass
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(5)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(5)] [param: In] set;
+        }
+
+        [DispId(6)]
+        byte InterfaceProtocol
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(6)] get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(6)] [param: In] set;
+        }
+
         /// <summary>
         /// DeepCopy sits at dispid 7 on this interface, not 1. The numbers come from the type
         /// library and must not be renumbered to look consistent.
@@ -97,6 +199,18 @@ namespace CPLink3ControlLib {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("669DD1E5-A197-47DC-A5FF-0B0606A22DB4")]
     public interface ICplUsbDeviceMaskColl : System.Collections.IEnumerable {
+        [DispId(0)]
+        CplUsbDeviceMask this[[In] int Index]
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(1)]
+        int Count
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(1)] get;
+        }
+
         
         /// <summary>
         /// Same DISPID_NEWENUM contract as the other collections: -4 plus the
@@ -145,6 +259,18 @@ namespace CPLink3ControlLib {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("3FC2CB4D-645C-40C3-87D7-94EF0E311752")]
     public interface ICplUsbDeviceMaskCollReadOnly : System.Collections.IEnumerable {
+        [DispId(0)]
+        CplUsbDeviceMaskReadOnly this[[In] int Index]
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
+        [DispId(1)]
+        int Count
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(1)] get;
+        }
+
         
         /// <summary>
         /// The read-only mask collection exposes only enumeration and DeepCopy. There is no Add,
@@ -173,12 +299,66 @@ namespace CPLink3ControlLib {
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void DeepCopy([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] CplUsbDeviceMaskReadOnly rhs);
+
+        [DispId(2)]
+        string Name
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(3)]
+        ushort VendorId
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(3)] get;
+        }
+
+        [DispId(4)]
+        ushort ProductId
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(4)] get;
+        }
+
+        [DispId(5)]
+        byte InterfaceClass
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(5)] get;
+        }
+
+        [DispId(6)]
+        byte InterfaceSubClass
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(6)] get;
+        }
+
+        [DispId(7)]
+        byte InterfaceProtocol
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(7)] get;
+        }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("E8494844-25EF-4D43-9983-A62E6E776392")]
     public interface ICplUsbInterfaceInfo {
+        [DispId(1)]
+        byte InterfaceClass
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(1)] get;
+        }
+
+        [DispId(2)]
+        byte InterfaceSubClass
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(2)] get;
+        }
+
+        [DispId(3)]
+        byte InterfaceProtocol
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(3)] get;
+        }
+
         /// <summary>
         /// DeepCopy uses dispid 4 on this interface, following the type library numbering.
         /// </summary>
@@ -191,6 +371,12 @@ namespace CPLink3ControlLib {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
     [System.Runtime.InteropServices.GuidAttribute("B0CF4B24-3841-40A6-BAAD-EA06238B2E6A")]
     public interface ICplUsbInterfaceInfoColl : System.Collections.IEnumerable {
+        [DispId(0)]
+        CplUsbInterfaceInfo this[[In] int Index]
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get;
+        }
+
         
         /// <summary>
         /// DISPID_NEWENUM again. The interface collection is enumerated the same way as the device

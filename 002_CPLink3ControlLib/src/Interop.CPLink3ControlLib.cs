@@ -25,7 +25,9 @@ namespace CPLink3ControlLib
         /// <summary>
         /// Locks on this, so add and remove calls on one provider run one at a time.
         /// </summary>
-        public void add_Changed(_ICplHostDisplaySettingsEvents_ChangedEventHandler handler)
+        public event _ICplHostDisplaySettingsEvents_ChangedEventHandler Changed
+        {
+        add
         {
             //lock
             global::System.Threading.Monitor.Enter(this);
@@ -42,7 +44,7 @@ namespace CPLink3ControlLib
                 // later. If Advise throws, nothing is added to the list.
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_ChangedDelegate = handler;
+                sinkHelper.m_ChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -50,8 +52,7 @@ namespace CPLink3ControlLib
                 global::System.Threading.Monitor.Exit(this);
             }
         }
-
-        public void remove_Changed(_ICplHostDisplaySettingsEvents_ChangedEventHandler handler)
+        remove
         {
             //lock
             global::System.Threading.Monitor.Enter(this);
@@ -68,7 +69,7 @@ namespace CPLink3ControlLib
                         // Delegate Equals compares target and method, so a separate delegate for
                         // the same method still matches. If no sink matches, nothing changes.
                         if (((sinkHelper.m_ChangedDelegate != null)
-                                    && sinkHelper.m_ChangedDelegate.Equals(handler)))
+                                    && sinkHelper.m_ChangedDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -93,6 +94,7 @@ namespace CPLink3ControlLib
                 global::System.Threading.Monitor.Exit(this);
             }
         }
+        }
 
         /// <summary>
         /// The cast throws if pContainer does not implement IConnectionPointContainer. No lookup
@@ -108,8 +110,37 @@ namespace CPLink3ControlLib
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             global::System.GC.SuppressFinalize(this);
+        }
+
+        ~_ICplHostDisplaySettingsEvents_EventProvider()
+        {
+            this.Cleanup();
+        }
+
+        /// <summary>
+        /// Unadvises every sink and releases the connection point; errors are ignored.
+        /// </summary>
+        private void Cleanup()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (this.m_ConnectionPoint != null)
+                    {
+                        foreach (_ICplHostDisplaySettingsEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+                        global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    }
+                }
+                catch (global::System.Exception)
+                {
+                }
+            }
         }
     }
 
@@ -145,8 +176,37 @@ namespace CPLink3ControlLib
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             global::System.GC.SuppressFinalize(this);
+        }
+
+        ~_ICplConfigEvents_EventProvider()
+        {
+            this.Cleanup();
+        }
+
+        /// <summary>
+        /// Unadvises every sink and releases the connection point; errors are ignored.
+        /// </summary>
+        private void Cleanup()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (this.m_ConnectionPoint != null)
+                    {
+                        foreach (_ICplConfigEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+                        global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    }
+                }
+                catch (global::System.Exception)
+                {
+                }
+            }
         }
     }
 
@@ -170,7 +230,9 @@ namespace CPLink3ControlLib
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
-        public void add_Changed(_ICplStateGraphicsClientEvents_ChangedEventHandler handler)
+        public event _ICplStateGraphicsClientEvents_ChangedEventHandler Changed
+        {
+        add
         {
             //lock
             global::System.Threading.Monitor.Enter(this);
@@ -184,7 +246,7 @@ namespace CPLink3ControlLib
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_ChangedDelegate = handler;
+                sinkHelper.m_ChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -192,8 +254,7 @@ namespace CPLink3ControlLib
                 global::System.Threading.Monitor.Exit(this);
             }
         }
-
-        public void remove_Changed(_ICplStateGraphicsClientEvents_ChangedEventHandler handler)
+        remove
         {
             //lock
             global::System.Threading.Monitor.Enter(this);
@@ -208,7 +269,7 @@ namespace CPLink3ControlLib
                         // Error sinks are in the same list with a null Changed delegate and never
                         // match here.
                         if (((sinkHelper.m_ChangedDelegate != null)
-                                    && sinkHelper.m_ChangedDelegate.Equals(handler)))
+                                    && sinkHelper.m_ChangedDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -231,12 +292,15 @@ namespace CPLink3ControlLib
                 global::System.Threading.Monitor.Exit(this);
             }
         }
+        }
 
         /// <summary>
         /// Error handlers get their own sink and cookie but share the connection point and list
         /// with Changed handlers.
         /// </summary>
-        public void add_Error(_ICplStateGraphicsClientEvents_ErrorEventHandler handler)
+        public event _ICplStateGraphicsClientEvents_ErrorEventHandler Error
+        {
+        add
         {
             //lock
             global::System.Threading.Monitor.Enter(this);
@@ -250,7 +314,7 @@ namespace CPLink3ControlLib
                 int cookie = 0;
                 this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
-                sinkHelper.m_ErrorDelegate = handler;
+                sinkHelper.m_ErrorDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
@@ -258,8 +322,7 @@ namespace CPLink3ControlLib
                 global::System.Threading.Monitor.Exit(this);
             }
         }
-
-        public void remove_Error(_ICplStateGraphicsClientEvents_ErrorEventHandler handler)
+        remove
         {
             //lock
             global::System.Threading.Monitor.Enter(this);
@@ -274,7 +337,7 @@ namespace CPLink3ControlLib
                         // Changed and Error sinks share one list, and each sink holds only one
                         // delegate. The other delegate is null, so it is skipped here.
                         if (((sinkHelper.m_ErrorDelegate != null)
-                                    && sinkHelper.m_ErrorDelegate.Equals(handler)))
+                                    && sinkHelper.m_ErrorDelegate.Equals(value)))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -296,6 +359,7 @@ namespace CPLink3ControlLib
                 global::System.Threading.Monitor.Exit(this);
             }
         }
+        }
 
         /// <summary>
         /// The cast throws if pContainer is not an IConnectionPointContainer. No lookup happens
@@ -311,8 +375,37 @@ namespace CPLink3ControlLib
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             global::System.GC.SuppressFinalize(this);
+        }
+
+        ~_ICplStateGraphicsClientEvents_EventProvider()
+        {
+            this.Cleanup();
+        }
+
+        /// <summary>
+        /// Unadvises every sink and releases the connection point; errors are ignored.
+        /// </summary>
+        private void Cleanup()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (this.m_ConnectionPoint != null)
+                    {
+                        foreach (_ICplStateGraphicsClientEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+                        global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    }
+                }
+                catch (global::System.Exception)
+                {
+                }
+            }
         }
     }
 }
