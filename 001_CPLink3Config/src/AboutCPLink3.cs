@@ -55,15 +55,15 @@ namespace CPLink3Config
                 // Level)".
                 switch (m_PackageLicenseLevel)
                 {
-                    case CPLink3ControlLib.ECplLicenseLevel.ExtendedDesktop:
+                    case CPLink3ControlLib.ECplLicenseLevel.CplLicenseLevelExtendedDesktop:
                         labelLicenseKeyLevel.Text += " (Extended-Desktop)";
                         break;
 
-                    case CPLink3ControlLib.ECplLicenseLevel.MultiDesktop:
+                    case CPLink3ControlLib.ECplLicenseLevel.CplLicenseLevelMultipleDesktop:
                         labelLicenseKeyLevel.Text += " (Multi-Desktop)";
                         break;
 
-                    case CPLink3ControlLib.ECplLicenseLevel.SingleDesktop:
+                    case CPLink3ControlLib.ECplLicenseLevel.CplLicenseLevelSingleDesktop:
                         labelLicenseKeyLevel.Text += " (Single-Desktop)";
                         break;
 

@@ -8,8 +8,6 @@ using CPLink3ControlLib;
 
 
 namespace CPLink3Config {
-    internal delegate void EventHandlerDisplayIconMouseDown(string deviceId, MouseEventArgs MouseEvtArg);
-    internal delegate void EventHandlerDisplayIconsRearranged();
 
     public partial class CDisplayIconList : IDisposable {
         private CplHostDisplaySettings m_hostDisplaySettings = null;
@@ -53,10 +51,33 @@ namespace CPLink3Config {
         // factor that might need some scaling down in the icons
         private int m_scaleFactor;
 
+        public CDisplayIconList(Control DrawingArea, ComboBox ComboBoxHostDisplays, bool bIconsEditable) {
+            m_DrawingArea = DrawingArea;
+            m_ComboBoxHostDisplays = ComboBoxHostDisplays;
+            m_bIconsEditable = bIconsEditable;
+            m_snappingThreshold = 10;
+
+            m_hostDisplaySettings = new CplHostDisplaySettingsClass();
+            m_aDisplaysAll = new CDisplayIconListBase();
+            m_aDisplaysActive = new CDisplayIconListActive();
+            m_aDisplaysInactive = new CDisplayIconListInactive(m_aDisplaysActive);
+
+            m_hostDisplaySettings.Changed += m_hostDisplaySettings_Changed;
+            m_DrawingArea.Resize += Panel_DrawingtArea_Resize;
+
+            Init();
+        }
+
+        public void Dispose() {
+            m_hostDisplaySettings.Changed -= m_hostDisplaySettings_Changed;
+            m_DrawingArea.Resize -= Panel_DrawingtArea_Resize;
+            Deinit();
+        }
+
         // Initializes the icon list out of the data provided by the host display settings instance
         private void Init() {
             // copy the writable collection from the host display settings
-            m_hostDisplaySettings.HostDisplays.GetWritableCopy(ref m_hostDisplaysWritable);
+            m_hostDisplaySettings.HostDisplays.GetWritableCopy(out m_hostDisplaysWritable);
 
             // create display icons out of those collection via their writable interfaces
             CDisplayIcon dispIconNew;
@@ -198,7 +219,7 @@ namespace CPLink3Config {
             // The current host state is captured as the undo copy immediately before the change is
             // applied. UndoChanges therefore restores the state that existed before the last
             // apply, and only after at least one apply.
-            m_hostDisplaySettings.HostDisplays.GetWritableCopy(ref m_hostDisplaysWritableUndo);
+            m_hostDisplaySettings.HostDisplays.GetWritableCopy(out m_hostDisplaysWritableUndo);
             m_hostDisplaySettings.Change(m_hostDisplaysWritable);
         }
 
@@ -238,7 +259,7 @@ namespace CPLink3Config {
                                 (hostDisplay.CurrentMode.Position.y == dispIcon.BoundPhysicalDisplay.Y) &&
                                 (hostDisplay.CurrentMode.Size.cx == dispIcon.BoundPhysicalDisplay.Width) &&
                                 (hostDisplay.CurrentMode.Size.cy == dispIcon.BoundPhysicalDisplay.Height) &&
-                                (hostDisplay.CurrentMode.ColorResolution == (CplEnumColorResolution)dispIcon.ColorResolution))
+                                (hostDisplay.CurrentMode.ColorResolution == (ECplDisplayColorResolution)dispIcon.ColorResolution))
                             {
                                 break;
                             }

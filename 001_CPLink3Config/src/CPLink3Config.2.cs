@@ -232,6 +232,10 @@ namespace CPLink3Config
         /// </summary>
         void dg_clients_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono raises CellValueChanged again from inside the EndEdit calls below
+            if (bInClientsCellValueChanged)
+                return;
+            bInClientsCellValueChanged = true;
             switch (e.ColumnIndex)
             {
                 case 5:
@@ -260,6 +264,7 @@ namespace CPLink3Config
                     propagateClientChangesGraphics();
                     break;
             }
+            bInClientsCellValueChanged = false;
         }
 
         //update the caption of the button based on the selected clients
@@ -331,7 +336,7 @@ namespace CPLink3Config
             {
                 // If reading throws, the error is shown and the freshly created config is returned
                 // anyway, so callers get an object rather than null.
-                cplConfigReader.RetrieveConfig(ref cplConfig, ref cplConfigStatus);
+                cplConfigReader.RetrieveConfig(out cplConfig, ref cplConfigStatus);
             }
             catch (Exception ex)
             {
@@ -358,7 +363,7 @@ namespace CPLink3Config
                 CplStateOpState opstate = null;
                 // If the state query throws, SerialPortColl stays null and null is returned, so
                 // callers must handle a null collection.
-                test.GetCurrentState(ref opstate, ref SerialPortColl);
+                test.GetCurrentState(out opstate, out SerialPortColl);
             }
             catch (Exception ex)
             {
@@ -553,7 +558,7 @@ namespace CPLink3Config
 
         private void setStatusLabel(ECplConfigStatus ConfigStatus, string ConfigStatusMsg)
         {
-            if (ConfigStatus == ECplConfigStatus.eStatusOK)
+            if (ConfigStatus == ECplConfigStatus.CplConfigStatusOk)
             {
                 setStatusLabel(true, ConfigStatusMsg);
             }
@@ -730,7 +735,7 @@ namespace CPLink3Config
             ECplConfigStatus ecplConfigStatus = ConfigStatus.Status;
             string strConfigStatusMsg = ConfigStatus.Message;
 
-            if (ecplConfigStatus == ECplConfigStatus.eStatusOK)
+            if (ecplConfigStatus == ECplConfigStatus.CplConfigStatusOk)
             {
                 //if everything went
                 //compare the last applied config from cfgstor with the one inside CplConfigInternalAll
@@ -739,7 +744,7 @@ namespace CPLink3Config
                 if (HighlightDiffsOfCplConfigAndConfigInternal(ref cplConfig)) // Pass in config from cfgstor.
                 {
                     //some errors found, although the cfgstor reported good
-                    ecplConfigStatus = ECplConfigStatus.eStatusError;
+                    ecplConfigStatus = ECplConfigStatus.CplConfigStatusFailed;
                     strConfigStatusMsg = "Unexpected error occurred. Inconsistent configuration.";
                     MessageBox.Show(strConfigStatusMsg, "CP-Link 3 Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     setUndoButtonEnabled(false);

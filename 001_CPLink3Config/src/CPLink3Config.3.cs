@@ -193,7 +193,8 @@ namespace CPLink3Config
                             // The export writes lock symbol entries as "Locksymbols\" plus the
                             // file name, using a backslash. Stripping that prefix leaves the bare
                             // file name to place in destDir.
-                            zipEntryName = zipEntryName.Replace("Locksymbols\\", "");
+                            // SharpZipLib stores that backslash as a slash.
+                            zipEntryName = zipEntryName.Replace("Locksymbols\\", "").Replace("Locksymbols/", "");
                             string destFilePath = destDir + "\\" + zipEntryName;
                             // Entries whose resolved target would fall outside destDir are skipped
                             // without a message. The remaining entries are still imported.

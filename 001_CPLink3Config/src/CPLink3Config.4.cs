@@ -29,18 +29,18 @@ namespace CPLink3Config
                 //control client/focusing mode value
                 CPLink3ControlLib.ECplHidFocusMode eCplHidFocusMode;
 
-                // The internal combo value maps onto the library enum: Auto becomes CplHFM_AUTO,
-                // and any other value becomes CplHFM_MANUAL.
+                // The internal combo value maps onto the library enum: Auto becomes CplHidFocusAuto,
+                // and any other value becomes CplHidFocusManual.
                 if ((ECplHidFocusModeInternal)cb_HidFocusMode.SelectedItem == ECplHidFocusModeInternal.Auto)
                 {
-                    eCplHidFocusMode = CPLink3ControlLib.ECplHidFocusMode.CplHFM_AUTO;
+                    eCplHidFocusMode = CPLink3ControlLib.ECplHidFocusMode.CplHidFocusAuto;
 
                     //also update Timeout textbox manually, as it does not do it automatically, despite the bound data is changed...
                     nd_HIDTimeout_Leave(null, null);
                 }
                 else
                 {
-                    eCplHidFocusMode = CPLink3ControlLib.ECplHidFocusMode.CplHFM_MANUAL;
+                    eCplHidFocusMode = CPLink3ControlLib.ECplHidFocusMode.CplHidFocusManual;
 
                     //also update Timeout textbox manually, as it does not do it automatically, despite the bound data is changed...
                     nd_HIDTimeout_Leave(null, null);
@@ -475,7 +475,8 @@ namespace CPLink3Config
                         // Image.FromFile keeps the file locked until the image is disposed. The
                         // image is drawn into a separate Bitmap and then disposed, so the file can
                         // still be overwritten later.
-                        Image loadedLockSymbol = Image.FromFile(strLocksymbolImageFile);
+                        // Read through a managed stream: the native loader under Mono does not map backslash paths.
+                        Image loadedLockSymbol = Image.FromStream(new MemoryStream(File.ReadAllBytes(strLocksymbolImageFile)));
                         Bitmap bmpCopy = new Bitmap(loadedLockSymbol);
                         Graphics g = Graphics.FromImage(bmpCopy);
                         g.DrawImage(loadedLockSymbol, 0, 0, loadedLockSymbol.Width, loadedLockSymbol.Height);

@@ -162,6 +162,7 @@ namespace CPLink3Config
             {
                 // serial for selected client shall be displayed -> refresh serial port list
                 RefreshSerialPorts();
+                dgv_SerialRefill();
             }
         }
 

@@ -123,7 +123,7 @@ namespace CPLink3Config
 
         // ClientExplorer local properties
         // if autoscroll is set, the Output section is kept on the last visible row
-        private bool bOutputAutoScroll = false;
+        private bool bOutputAutoScroll = true;
 
         // ImageList with all needed icons which should be shown in controls
         private ImageList imageStrip;
@@ -140,6 +140,23 @@ namespace CPLink3Config
         // holds the last selected client node (which is a root node)
         private TreeNode lastSelectedClientNode = null;
 
+        public ClientExplorer()
+        {
+            InitializeComponent();
+
+            //state image strip: op states 0..4, client 6, usb device states 7..10, serial port 11 (blank placeholders)
+            imageStrip = new ImageList(this.components);
+            for (int i = 0; i <= imageStripOffsetSerialportIcons; i++)
+                imageStrip.Images.Add(new Bitmap(16, 16));
+            tv_clients.StateImageList = imageStrip;
+
+            ConfigReader = new CplConfigReader();
+            StateReader = new CplStateReader();
+            ConfigReader.ConfigChanged += ConfigReader_ConfigChanged;
+
+            OutputPanelInit();
+        }
+
         /////////////////////////////////////////////////////////////////////////////////////////////
         // shown event of clientexplorer form
         /////////////////////////////////////////////////////////////////////////////////////////////
@@ -149,6 +166,63 @@ namespace CPLink3Config
            
             //* popolate the treeview
             tvClientsFillFromConfig();
+        }
+
+        private void ClientExplorer_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            //no more config and state events for this form
+            ConfigReader.ConfigChanged -= ConfigReader_ConfigChanged;
+            tvClientsCleanup();
+        }
+
+        //the config reader's thread reports an applied configuration
+        private void ConfigReader_ConfigChanged(ECplConfigChangeCause ChangeCause)
+        {
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                OnConfigReader_ConfigChanged(ChangeCause);
+            });
+        }
+
+        private void OnConfigReader_ConfigChanged(ECplConfigChangeCause ChangeCause)
+        {
+            if (ChangeCause != ECplConfigChangeCause.CplConfigChangeCauseApplyComplete)
+                return;
+
+            CplConfig config = null;
+            CplConfigStatus configStatus = null;
+            ConfigReader.RetrieveConfig(out config, ref configStatus);
+
+            lock (tv_clients)
+            {
+                //remove the nodes of clients that are no longer configured
+                List<TreeNode> removedClientNodes = new List<TreeNode>();
+                foreach (TreeNode clientNode in tv_clients.Nodes)
+                {
+                    bool bConfigured = false;
+                    foreach (CplCfgClient cfgClient in config.CfgClients)
+                    {
+                        if (new System.Net.IPAddress(cfgClient.General.IpAddress).ToString().Equals(clientNode.Name))
+                        {
+                            bConfigured = true;
+                            break;
+                        }
+                    }
+                    if (!bConfigured)
+                        removedClientNodes.Add(clientNode);
+                }
+                foreach (TreeNode clientNode in removedClientNodes)
+                    tvClientsCleanupAndRemoveClientNode(clientNode);
+
+                //update the existing client nodes, add the new ones
+                foreach (CplCfgClient cfgClient in config.CfgClients)
+                {
+                    if (tv_clients.Nodes.ContainsKey(new System.Net.IPAddress(cfgClient.General.IpAddress).ToString()))
+                        tvClientsUpdateClientNodeAfterConfigChange(cfgClient);
+                    else
+                        tvClientsAddClientNode(cfgClient);
+                }
+            }
         }
 
         #region Statereader callback events
@@ -239,13 +313,13 @@ namespace CPLink3Config
             // index 0.
             switch (code)
             {
-                case ECplOpStateCode.Starting:
+                case ECplOpStateCode.CplStateCodeInitializing:
                     return imageStripOffsetOpStateCodes + 1;
-                case ECplOpStateCode.Running:
+                case ECplOpStateCode.CplStateCodeOperating:
                     return imageStripOffsetOpStateCodes + 2;
-                case ECplOpStateCode.Warning:
+                case ECplOpStateCode.CplStateCodeWaitingForConnection:
                     return imageStripOffsetOpStateCodes + 3;
-                case ECplOpStateCode.Error:
+                case ECplOpStateCode.CplStateCodeError:
                     return imageStripOffsetOpStateCodes + 4;
                 default:
                     return imageStripOffsetOpStateCodes;
@@ -271,7 +345,7 @@ namespace CPLink3Config
             CplConfigStatus configStatus = null;
 
             //populate the treeview with data extracted from the cplink3 confguration  
-            ConfigReader.RetrieveConfig(ref config, ref configStatus);
+            ConfigReader.RetrieveConfig(out config, ref configStatus);
 
             //disables masking events (changed, error)
             //is needed during treeview creation, so no mask events occur if the treeview fills masks with the first change event
@@ -345,6 +419,79 @@ namespace CPLink3Config
                 return ipAddr.ToString();
             }
 
+        }
+
+        /// <summary>
+        /// Adds the component node (Name and Text are the component string) tagged with the
+        /// component's state object and subscribes its events; the state arrives with them.
+        /// </summary>
+        private void tvClientsAddComponentNodeToClientNode(TreeNode clientNode, ECplComponent cplComponent, CplCfgClient cfgClient)
+        {
+            TreeNode componentNode = new TreeNode();
+            componentNode.Name = CplComponentStrings[(int)cplComponent];
+            componentNode.Text = CplComponentStrings[(int)cplComponent];
+            componentNode.StateImageIndex = imageStripOffsetOpStateCodes;
+
+            try
+            {
+                switch (cplComponent)
+                {
+                    case ECplComponent.Usb:
+                        CplStateRemoteUsbServer stateRemoteUsbServer = StateReader.RetrieveStateRemoteUsbServer(cfgClient.General.IpAddress);
+                        componentNode.Tag = stateRemoteUsbServer;
+                        stateRemoteUsbServer.UsbHubChange += StateRemoteUsbServer_UsbHubChange;
+                        stateRemoteUsbServer.Error += StateRemoteUsbServer_Error;
+                        break;
+
+                    case ECplComponent.Serial:
+                        CplStateRemoteSerialPortServer stateRemoteSerialPortServer = StateReader.RetrieveStateRemoteSerialPortServer(cfgClient.General.IpAddress);
+                        componentNode.Tag = stateRemoteSerialPortServer;
+                        stateRemoteSerialPortServer.RemoteSerialPortServerChange += StateRemoteSerialPortServer_Change;
+                        stateRemoteSerialPortServer.Error += StateRemoteSerialPortServer_Error;
+                        break;
+
+                    case ECplComponent.Gfx:
+                        CplStateGraphicsClient stateGraphicsClient = StateReader.RetrieveStateGraphicsClient(cfgClient.General.IpAddress);
+                        componentNode.Tag = stateGraphicsClient;
+                        stateGraphicsClient.Changed += StateGraphicsClient_Changed;
+                        stateGraphicsClient.Error += StateGraphicsClient_Error;
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                //e.g. the host does not monitor this client: the node stays without state
+                OutputPanelAddMessage(DateTime.Now, clientNode.Text, cplComponent, ex.Message, true);
+            }
+
+            clientNode.Nodes.Add(componentNode);
+        }
+
+        //unsubscribes the component's state events and removes its node, if there is one
+        private void tvClientsCleanupAndRemoveComponentNodeFromClientNode(TreeNode clientNode, ECplComponent cplComponent)
+        {
+            TreeNode componentNode = clientNode.Nodes[CplComponentStrings[(int)cplComponent]];
+            if (componentNode == null)
+                return;
+
+            if (componentNode.Tag is CplStateRemoteUsbServer)
+            {
+                ((CplStateRemoteUsbServer)componentNode.Tag).UsbHubChange -= StateRemoteUsbServer_UsbHubChange;
+                ((CplStateRemoteUsbServer)componentNode.Tag).Error -= StateRemoteUsbServer_Error;
+            }
+            else if (componentNode.Tag is CplStateRemoteSerialPortServer)
+            {
+                ((CplStateRemoteSerialPortServer)componentNode.Tag).RemoteSerialPortServerChange -= StateRemoteSerialPortServer_Change;
+                ((CplStateRemoteSerialPortServer)componentNode.Tag).Error -= StateRemoteSerialPortServer_Error;
+            }
+            else if (componentNode.Tag is CplStateGraphicsClient)
+            {
+                ((CplStateGraphicsClient)componentNode.Tag).Changed -= StateGraphicsClient_Changed;
+                ((CplStateGraphicsClient)componentNode.Tag).Error -= StateGraphicsClient_Error;
+            }
+            componentNode.Tag = null;
+
+            clientNode.Nodes.Remove(componentNode);
         }
 
         private void tvClientsCleanupAndRemoveClientNode(TreeNode clientNode)

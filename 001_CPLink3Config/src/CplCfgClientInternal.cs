@@ -119,6 +119,55 @@ namespace CPLink3Config
 			StateRemoteUsbServer_RegisterForHubChangeEvents(false);
 		}
 
+		/// <summary>
+		/// Registers for (or drops) the USB server's hub change events. While the host does not
+		/// monitor this client yet, the config reader's ConfigChanged retries once a configuration
+		/// has been applied.
+		/// </summary>
+		private void StateRemoteUsbServer_RegisterForHubChangeEvents(bool bRegister)
+		{
+			if (bRegister)
+			{
+				if (bRegisteredForHubChangeEvents)
+					return;
+
+				if (StateRemoteUsbServer_Init())
+				{
+					// Read the current state once; from now on the hub change events keep it current
+					StateRemoteUsbServer_RefreshCurrentState();
+					StateRemoteUsbServer.UsbHubChange += StateRemoteUsbServer_UsbHubChange;
+					bRegisteredForHubChangeEvents = true;
+
+					if (_bUseConfigReaderToRegisterForHubChangeEvents)
+					{
+						_configReader.ConfigChanged -= _configReader_ConfigChanged;
+						_bUseConfigReaderToRegisterForHubChangeEvents = false;
+					}
+				}
+				else if (! _bUseConfigReaderToRegisterForHubChangeEvents)
+				{ // Host is not monitored (yet), wait for the next applied configuration
+					if (_configReader == null)
+						_configReader = new CplConfigReader();
+					_configReader.ConfigChanged += _configReader_ConfigChanged;
+					_bUseConfigReaderToRegisterForHubChangeEvents = true;
+				}
+			}
+			else
+			{
+				if (bRegisteredForHubChangeEvents)
+				{
+					StateRemoteUsbServer.UsbHubChange -= StateRemoteUsbServer_UsbHubChange;
+					bRegisteredForHubChangeEvents = false;
+				}
+
+				if (_bUseConfigReaderToRegisterForHubChangeEvents)
+				{
+					_configReader.ConfigChanged -= _configReader_ConfigChanged;
+					_bUseConfigReaderToRegisterForHubChangeEvents = false;
+				}
+			}
+		}
+
 		private event EventHandler _operatingStateEnter;
 		private event EventHandler _operatingStateLeave;
 		private event EventHandler _useLocalListClientSideConfiguredChanged;
@@ -128,13 +177,13 @@ namespace CPLink3Config
 			// Acts only on a completed config change while registration is still pending; the
 			// client's address is checked against the new configuration before registering, since
 			// it may have changed.
-			if ((ChangeCause == ECplConfigChangeCause.eConfigChanged) && _bUseConfigReaderToRegisterForHubChangeEvents && ! bRegisteredForHubChangeEvents)
+			if ((ChangeCause == ECplConfigChangeCause.CplConfigChangeCauseApplyComplete) && _bUseConfigReaderToRegisterForHubChangeEvents && ! bRegisteredForHubChangeEvents)
 			{ // Indicates that the IniBlaster has done its job and the file is closed
 				
 				// Determine our clients IP-Address (since this might have changed)
 				CplConfig cfgXml = null;
 				CplConfigStatus cfcXmlStatus = null;
-				_configReader.RetrieveConfig(ref cfgXml, ref cfcXmlStatus);
+				_configReader.RetrieveConfig(out cfgXml, ref cfcXmlStatus);
 
 				foreach (CplCfgClient cfgCurClient in cfgXml.CfgClients)
 				{
@@ -155,20 +204,20 @@ namespace CPLink3Config
 			if ((! bRegisteredForHubChangeEvents) && (StateRemoteUsbServer_Init()))
 			{
 				CplUsbDeviceInfoColl UsedUsbDevices = null;
-				StateRemoteUsbServer.GetCurrentState(ref opState, ref UsedUsbDevices, ref UseLocalListClientSideConfigured);
+				StateRemoteUsbServer.GetCurrentState(out opState, out UsedUsbDevices, out UseLocalListClientSideConfigured);
 			}
 		}
 
 		private void StateRemoteUsbServer_UsbHubChange(object Sender, CplStateRemoteUsbServerHubChangeEventArgs e)
 		{
 			// Keep the previous state before overwriting it, so enter and leave are raised only on
-			// a transition into or out of eOperating, not on every hub change.
+			// a transition into or out of CplStateCodeOperating, not on every hub change.
 			CplStateOpState OperatingState = this.opState;
 			this.opState = e.OpState;
 
-			if (OperatingState.Code == ECplOpStateCode.eOperating)
+			if (OperatingState.Code == ECplOpStateCode.CplStateCodeOperating)
 			{
-				if (e.OpState.Code != ECplOpStateCode.eOperating)
+				if (e.OpState.Code != ECplOpStateCode.CplStateCodeOperating)
 				{ // We've left the Operating State!
 					if (this._operatingStateLeave != null)
 					{
@@ -178,7 +227,7 @@ namespace CPLink3Config
 			}
 			else
 			{
-				if (e.OpState.Code == ECplOpStateCode.eOperating)
+				if (e.OpState.Code == ECplOpStateCode.CplStateCodeOperating)
 				{ // We've entered the Operating State!
 					if (this._operatingStateEnter != null)
 					{
@@ -237,7 +286,7 @@ namespace CPLink3Config
 			get
 			{
 				StateRemoteUsbServer_RefreshCurrentState();
-				return ((opState.Code == ECplOpStateCode.eOperating));
+				return ((opState.Code == ECplOpStateCode.CplStateCodeOperating));
 			}
 		}
 
@@ -329,7 +378,7 @@ namespace CPLink3Config
 		{
 			get
 			{
-				if (Client.General.HidFocus.Mode == ECplHidFocusMode.eHidFocusModeAuto)
+				if (Client.General.HidFocus.Mode == ECplHidFocusMode.CplHidFocusAuto)
 					return ECplHidFocusModeInternal.Auto;
 				else
 					return ECplHidFocusModeInternal.Manual;
@@ -337,9 +386,9 @@ namespace CPLink3Config
 			set
 			{
 				if (value == ECplHidFocusModeInternal.Auto)
-					Client.General.HidFocus.Mode = ECplHidFocusMode.eHidFocusModeAuto;
+					Client.General.HidFocus.Mode = ECplHidFocusMode.CplHidFocusAuto;
 				else
-					Client.General.HidFocus.Mode = ECplHidFocusMode.eHidFocusModeManual;
+					Client.General.HidFocus.Mode = ECplHidFocusMode.CplHidFocusManual;
 			}
 		}
 	}

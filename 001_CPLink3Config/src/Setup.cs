@@ -54,7 +54,7 @@ namespace CPLink3Config
             try
             {
                 LicenseInfo.Retrieve();
-                if (LicenseInfo.Level != CPLink3ControlLib.ECplLicenseLevel.ecplExtendedDesktopLicense)
+                if (LicenseInfo.Level != CPLink3ControlLib.ECplLicenseLevel.CplLicenseLevelExtendedDesktop)
                 {
                     this.gb_InstallExtDesk.Enabled = false;
                 }
@@ -118,7 +118,7 @@ namespace CPLink3Config
 
             // Only devices of this product's type may be uninstalled. Real monitors keep the
             // button disabled.
-            if (sel.DeviceType == CPLink3ControlLib.ECplHostDisplayDeviceType.ecplHostDisplayDeviceCPLink3)
+            if (sel.DeviceType == CPLink3ControlLib.ECplHostDisplayDeviceType.CplHostDisplayDeviceTypeCplExtended)
             {
                 this.bt_UninstallExtDesk.Enabled = true;
             }
@@ -223,15 +223,15 @@ namespace CPLink3Config
             // The license level read in the constructor is checked again here, because the
             // button's enabled state is not the only guard.
             CPLink3ControlLib.ECplLicenseLevel licLevel = LicenseInfo.Level;
-            if (licLevel != CPLink3ControlLib.ECplLicenseLevel.ecplExtendedDesktopLicense)
+            if (licLevel != CPLink3ControlLib.ECplLicenseLevel.CplLicenseLevelExtendedDesktop)
             {
                 string errorMsg = string.Empty;
 
-                if (licLevel == CPLink3ControlLib.ECplLicenseLevel.ecplSingleDesktopLicense)
+                if (licLevel == CPLink3ControlLib.ECplLicenseLevel.CplLicenseLevelSingleDesktop)
                 {
                     errorMsg = "Single-Desktop license doesn't allow installing Extended Desktop Devices";
                 }
-                else if (licLevel == CPLink3ControlLib.ECplLicenseLevel.ecplMultiDesktopLicense)
+                else if (licLevel == CPLink3ControlLib.ECplLicenseLevel.CplLicenseLevelMultipleDesktop)
                 {
                     errorMsg = "Multi-Desktop license doesn't allow installing Extended Desktop Devices";
                 }
@@ -292,7 +292,7 @@ namespace CPLink3Config
         private bool InstallExtDeskWorker(System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
         {
             System.Diagnostics.Process proc = new Process();
-            proc.StartInfo.WorkingDirectory = strExeDir + "\\Drivers\\";
+            proc.StartInfo.WorkingDirectory = strExeDir + "\\Drivers";
             proc.StartInfo.FileName = strExeDir + "\\Drivers\\CPLink3GfxDevCtrl.exe";
             proc.StartInfo.Arguments = "/i extdesk "+this.nd_ExtDesk.Value;
             proc.StartInfo.CreateNoWindow = true;
@@ -413,7 +413,7 @@ namespace CPLink3Config
             string devId = (string)e.Argument;
 
             System.Diagnostics.Process proc = new Process();
-            proc.StartInfo.WorkingDirectory = strExeDir + "\\Drivers\\";
+            proc.StartInfo.WorkingDirectory = strExeDir + "\\Drivers";
             proc.StartInfo.FileName = strExeDir + "\\Drivers\\CPLink3GfxDevCtrl.exe";
             proc.StartInfo.Arguments = string.Format("/r extdesk {0}",devId);
             proc.StartInfo.CreateNoWindow = true;

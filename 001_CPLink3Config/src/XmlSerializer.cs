@@ -346,13 +346,13 @@ namespace CPLink3Config
                             try
                             {
                                 string val = hidFocusNode.Attributes["Mode"].InnerText;
-                                if (val.Equals(ECplHidFocusMode.MouseClick.ToString()))
+                                if (val.Equals(ECplHidFocusMode.CplHidFocusManual.ToString()))
                                 {
-                                    newCfgClient.General.HidFocus.Mode = ECplHidFocusMode.MouseClick;
+                                    newCfgClient.General.HidFocus.Mode = ECplHidFocusMode.CplHidFocusManual;
                                 }
                                 else
                                 {
-                                    newCfgClient.General.HidFocus.Mode = ECplHidFocusMode.MouseOver;
+                                    newCfgClient.General.HidFocus.Mode = ECplHidFocusMode.CplHidFocusAuto;
                                 }
                             }
                             catch
