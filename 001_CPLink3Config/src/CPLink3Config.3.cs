@@ -453,6 +453,8 @@ namespace CPLink3Config
                 dg_clients.FirstDisplayedScrollingRowIndex = dg_clients.SelectedRows[0].Index;
 
                 bSuppressSelectionChangedForSorting = false;
+                // Mono's grid showed the client now at the old row index in the tabs while it re-read the sorted list
+                dg_clients_SelectionChanged(dg_clients, EventArgs.Empty);
             }
         }
 

@@ -253,13 +253,15 @@ namespace CPLink3Config
         {
             IDataObject data = System.Windows.Forms.Clipboard.GetDataObject();
             // The paste item is shown only while the clipboard holds a mask in that format.
-            pasteFromClipboardToolStripMenuItem.Visible = data.GetDataPresent(typeof(CplUsbDeviceMaskSerializable).FullName);
+            // Mono's GetDataObject returns null while the clipboard is empty.
+            pasteFromClipboardToolStripMenuItem.Visible = data != null && data.GetDataPresent(typeof(CplUsbDeviceMaskSerializable).FullName);
         }
 
         private void contextMenuStrip_DeviceMaskListEntry_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             IDataObject data = System.Windows.Forms.Clipboard.GetDataObject();
-            contextMenuStrip_DeviceMaskEntry_Paste.Visible = data.GetDataPresent(typeof(CplUsbDeviceMaskSerializable).FullName);
+            // null on Mono while the clipboard is empty
+            contextMenuStrip_DeviceMaskEntry_Paste.Visible = data != null && data.GetDataPresent(typeof(CplUsbDeviceMaskSerializable).FullName);
         }
 
         #region standard implementations

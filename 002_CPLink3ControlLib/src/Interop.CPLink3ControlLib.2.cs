@@ -74,8 +74,8 @@ namespace CPLink3ControlLib
     }
 
     /// <summary>
-    /// Coclass wrapper; instances are created through COM by this CLSID, and every member call is
-    /// dispatched to the native object, so no managed body exists.
+    /// Coclass wrapper for this CLSID; without COM, the bodies of the members the program calls
+    /// are in the host service's stand-in (stubs/CPLink3Control).
     /// </summary>
     [Guid("7B6617D3-8E48-485A-8FEE-0FADABAA245C"), TypeLibType((short) 2), ClassInterface((short) 0)]
     public partial class CplCfgClientClass : ICplCfgClient, CplCfgClient

@@ -165,7 +165,10 @@ namespace UPNPLib
                     DateTime end = DateTime.Now.AddMilliseconds(SearchTimeMs);
                     while (!find.Cancelled && DateTime.Now < end)
                     {
-                        find.Udp.Client.ReceiveTimeout = Math.Max(1, (int)(end - DateTime.Now).TotalMilliseconds);
+                        // Waits with Poll, not ReceiveTimeout: Mono restarts a blocking receive, and its whole
+                        // timeout, each time one of the runtime's signals interrupts it.
+                        if (!find.Udp.Client.Poll(Math.Max(1, (int)(end - DateTime.Now).TotalMilliseconds) * 1000, SelectMode.SelectRead))
+                            continue;
                         IPEndPoint from = null;
                         byte[] response;
                         try

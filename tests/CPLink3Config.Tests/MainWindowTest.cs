@@ -52,6 +52,12 @@ namespace CPLink3Config.Tests
                 client.General.IpAddress = (uint)System.Net.IPAddress.Parse(nameAndIp[i + 1]).Address;
                 config.CfgClients.Add(client);
             }
+            Store(config);
+        }
+
+        /// <summary>Applies config to the stand-in and waits until it is stored.</summary>
+        protected static void Store(CplConfig config)
+        {
             CplConfigWriterClass writer = new CplConfigWriterClass();
             ManualResetEvent done = new ManualResetEvent(false);
             writer.ApplyConfigComplete += (c, s) => done.Set();
