@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CPLink3ControlLib;
 using Xunit;
@@ -245,6 +246,39 @@ namespace CPLink3Config.Tests
             });
             Assert.Contains(Dialogs, d => d.Contains("Load config file: " + file));
             Assert.Equal(new[] { "Line 4" }, names);
+        }
+
+        [Fact]
+        public void AFileDroppedOrHandedOverByASecondStartIsImported()
+        {
+            Start();
+            ClickButton("bt_addClient");
+            Type(Get<TextBox>("tb_Name"), "Line 5");
+            string file = Path.Combine(DataDir, "plant.cplink3");
+            Save(file);
+            ClickButton("bt_addClient");
+
+            // dropped on the window
+            DataObject drop = new DataObject(DataFormats.FileDrop, new[] { file });
+            MethodInfo onDragDrop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic);
+            Answering(() => onDragDrop.Invoke(Window, new object[] { new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) }),
+                f => Click(f, "Yes"));
+            Assert.Equal(new[] { "Line 5" }, Clients.Select(c => c.Name));
+
+            // WM_COPYDATA from a second start
+            ClickButton("bt_addClient");
+            Type cds = typeof(global::CPLink3Config.CPLink3Config).Assembly.GetType("CPLink3Config.Program+COPYDATASTRUCT");
+            object data = Activator.CreateInstance(cds);
+            cds.GetField("stringBuffer").SetValue(data, file);
+            IntPtr lParam = Marshal.AllocHGlobal(Marshal.SizeOf(cds));
+            Marshal.StructureToPtr(data, lParam, false);
+            Message message = Message.Create(Window.Handle, 0x004A, IntPtr.Zero, lParam);
+            object[] args = { message };
+            MethodInfo wndProc = Window.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            Answering(() => wndProc.Invoke(Window, args), f => Click(f, "Yes"));
+            Marshal.FreeHGlobal(lParam);
+            Assert.Equal((IntPtr)1, ((Message)args[0]).Result);
+            Assert.Equal(new[] { "Line 5" }, Clients.Select(c => c.Name));
         }
 
         [Fact]
