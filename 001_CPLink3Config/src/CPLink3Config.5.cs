@@ -63,6 +63,8 @@ namespace CPLink3Config
                     // The grid is refilled before the row is reselected, so the selection applies
                     // to the new rows. Refilling renumbers column 0 as 0..Count-1.
                     UsbDeviceMaskList_OnListChanged(EUsbDeviceMaskCollType.ReservedPortList);
+                    // Mono keeps the refilled grid's row 0 selected beside the new one.
+                    dgv_ReservedPortList.ClearSelection();
                     dgv_ReservedPortList.Rows[index - 1].Selected = true;
                 }
 
@@ -113,6 +115,7 @@ namespace CPLink3Config
                         UsbDeviceMaskList_OnListChanged(EUsbDeviceMaskCollType.ReservedPortList);
                         // index + 1 exists because the earlier check required index < Rows.Count -
                         // 1.
+                        dgv_ReservedPortList.ClearSelection();
                         dgv_ReservedPortList.Rows[index + 1].Selected = true;
                     }
                 }
@@ -515,14 +518,15 @@ namespace CPLink3Config
                         if (reply.Status == IPStatus.Success)
                         {
                             //valid string format
+                            string eloSetupCommandLineArgs = strEloSetupCommandLineArgs;
                             if (strEloSetupCommandLineArgs.Contains("{0}"))
                             {
-                                strEloSetupCommandLineArgs = String.Format(strEloSetupCommandLineArgs, comPortNumberString); 
+                                eloSetupCommandLineArgs = String.Format(strEloSetupCommandLineArgs, comPortNumberString); 
                             }
 
 
                             EloTouchInstallDialog diag = new EloTouchInstallDialog(strEloSetupPath,
-                                strEloSetupCommandLineArgs,
+                                eloSetupCommandLineArgs,
                                 this);
                             diag.ShowDialog(this);
                         }

@@ -190,6 +190,11 @@ namespace CPLink3Config
 					if (cfgCurClient.General.IpAddress == Client.General.IpAddress)
 					{ // Matching IP-Adress found
 						StateRemoteUsbServer_RegisterForHubChangeEvents(true);
+						// Registering read the state; a client that operates now has entered the Operating State
+						if (bRegisteredForHubChangeEvents && (opState.Code == ECplOpStateCode.CplStateCodeOperating) && (this._operatingStateEnter != null))
+						{
+							this._operatingStateEnter(this, EventArgs.Empty);
+						}
 						break;
 					}
 				}	

@@ -301,16 +301,6 @@ namespace CPLink3Config.Tests
             return Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToArray();
         }
 
-        /// <summary>Enters text as a user does: focus, type, then leave the box for the grid.</summary>
-        private void Type(TextBox box, string text)
-        {
-            box.Focus();
-            Pump();
-            box.Text = text;
-            Grid.Focus();
-            Pump();
-        }
-
         private void Type(NumericUpDown box, decimal value)
         {
             box.Focus();

@@ -104,6 +104,16 @@ namespace CPLink3Config.Tests
             Pump();
         }
 
+        /// <summary>Enters text as a user does: focus, type, then leave the box for the grid.</summary>
+        protected void Type(TextBox box, string text)
+        {
+            box.Focus();
+            Pump();
+            box.Text = text;
+            Grid.Focus();
+            Pump();
+        }
+
         protected DataGridView Grid { get { return Get<DataGridView>("dg_clients"); } }
 
         protected List<CplCfgClientInternal> Clients

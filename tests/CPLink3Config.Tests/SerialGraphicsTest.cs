@@ -50,7 +50,7 @@ namespace CPLink3Config.Tests
         public void EloTouchSetupRunsWithTheClientsPortOnceTheClientAnswers()
         {
             // a second monitored client that answers a ping: this machine
-            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(CplConfigClass).Assembly.Location), "standin", "host.xml"), HostXml);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(CplConfigClass).Assembly.Location), "standin", "host.xml"), HostXml, true);
             XmlDocument host = new XmlDocument();
             host.Load(HostXml);
             XmlElement local = (XmlElement)host.SelectSingleNode("/Host/Client").CloneNode(true);
@@ -70,6 +70,21 @@ namespace CPLink3Config.Tests
             System.Diagnostics.Process.Start("chmod", "+x '" + setup + "'").WaitForExit();
             Grid.CurrentCell = Grid.Rows[1].Cells[1];
             Pump();
+            Install(setup);
+            Until(() => File.Exists(args));
+            Assert.Equal("/s /COM5", File.ReadAllText(args).Trim());
+            Until(() => Get<StatusStrip>("statusStrip").Items["statusLabel"].Text.Contains("Install EloTouch Driver complete"));
+
+            // the client's port moves: the next install in the same session takes the new one
+            File.Delete(args);
+            File.WriteAllText(HostXml, File.ReadAllText(HostXml).Replace("LocalPortName=\"COM5\"", "LocalPortName=\"COM6\""));
+            Install(setup);
+            Until(() => File.Exists(args));
+            Assert.Equal("/s /COM6", File.ReadAllText(args).Trim());
+        }
+
+        private void Install(string setup)
+        {
             Answering(() => ClickButton("bt_InstallEloTouch"), f =>
             {
                 if (f is EloTouchInstallDialog)
@@ -81,9 +96,6 @@ namespace CPLink3Config.Tests
                 // the file dialog; the progress dialog closes itself
                 return Click(f, "Open") || f is PerformActionModally;
             });
-            Until(() => File.Exists(args));
-            Assert.Equal("/s /COM5", File.ReadAllText(args).Trim());
-            Until(() => Get<StatusStrip>("statusStrip").Items["statusLabel"].Text.Contains("Install EloTouch Driver complete"));
         }
 
         [Fact]

@@ -91,24 +91,30 @@ namespace CPLink3Config.Tests
             });
             Assert.False(classShown);
             AddMask("bt_ReservedPortListAdd", "Custom ...", e => e.txt_devMaskName.Text = "Port B");
-            Assert.Equal(new[] { "eGalaxTouch EXC3000", "Port A", "Port B" }, Names(FirstUsb.UsbReservedPortList));
+            AddMask("bt_ReservedPortListAdd", "Custom ...", e => e.txt_devMaskName.Text = "Port C");
+            Assert.Equal(new[] { "eGalaxTouch EXC3000", "Port A", "Port B", "Port C" }, Names(FirstUsb.UsbReservedPortList));
 
-            SelectRow("dgv_ReservedPortList", 2);
+            // each press moves the entry just moved one more place, and only its row stays selected
+            DataGridView grid = Get<DataGridView>("dgv_ReservedPortList");
+            SelectRow("dgv_ReservedPortList", 3);
             ClickButton("bt_ReservedPortListUp");
-            Assert.Equal(new[] { "eGalaxTouch EXC3000", "Port B", "Port A" }, Names(FirstUsb.UsbReservedPortList));
-            Assert.Equal(1, Get<DataGridView>("dgv_ReservedPortList").SelectedRows[0].Index);
+            ClickButton("bt_ReservedPortListUp");
+            Assert.Equal(new[] { "eGalaxTouch EXC3000", "Port C", "Port A", "Port B" }, Names(FirstUsb.UsbReservedPortList));
+            Assert.Equal(new[] { 1 }, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
             SelectRow("dgv_ReservedPortList", 0);
             ClickButton("bt_ReservedPortListDown");
-            Assert.Equal(new[] { "Port B", "eGalaxTouch EXC3000", "Port A" }, Names(FirstUsb.UsbReservedPortList));
-            SelectRow("dgv_ReservedPortList", 2);
+            ClickButton("bt_ReservedPortListDown");
+            Assert.Equal(new[] { "Port C", "Port A", "eGalaxTouch EXC3000", "Port B" }, Names(FirstUsb.UsbReservedPortList));
+            Assert.Equal(new[] { 2 }, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+            SelectRow("dgv_ReservedPortList", 3);
             ClickButton("bt_ReservedPortListRemove");
 
             ClickButton("bt_ApplyGlobal");
             Until(() => Get<TabPage>("tp_USB").Text == "USB");
             CplUsbDeviceMaskColl stored = StoredConfig().CfgClients[0].RemoteUsbServer.UsbReservedPortList;
-            Assert.Equal(new[] { "Port B", "eGalaxTouch EXC3000" }, Names(stored));
-            Assert.Equal((ushort)0x0EEF, stored[1].VendorId);
-            Assert.Equal((ushort)0xC000, stored[1].ProductId);
+            Assert.Equal(new[] { "Port C", "Port A", "eGalaxTouch EXC3000" }, Names(stored));
+            Assert.Equal((ushort)0x0EEF, stored[2].VendorId);
+            Assert.Equal((ushort)0xC000, stored[2].ProductId);
         }
 
         [Fact]
@@ -139,12 +145,18 @@ namespace CPLink3Config.Tests
         [Fact]
         public void TheClientSideUseLocalListIsShownImportedOrIgnored()
         {
-            StoreClients("Panel 1", "192.0.2.10");
+            // a new client at a monitored address: the host reports its state from the first apply on
             Start();
+            ClickButton("bt_addClient");
+            Type(Get<TextBox>("tb_IPAddress"), "192.0.2.10");
             ShowTab("tp_USB");
             ShowList("tabPage_UseLocalList");
             Label notice = Get<Label>("lb_UseLocalListClientSideConfigured");
-            Assert.Contains("has 1 Use Local List entry", notice.Text);
+            Assert.Contains("not in operating state", notice.Text);
+            Get<ExtendedGroupbox.CheckableGroupbox>("l_gb_usb").Checked = true;
+            Pump();
+            ClickButton("bt_ApplyGlobal");
+            Until(() => notice.Text.Contains("has 1 Use Local List entry"));
             Button import = Get<Button>("bt_UseLocalListEntriesClientSideConfigImport");
             Assert.True(import.Enabled);
 
