@@ -837,10 +837,10 @@ namespace CPLink3Config
                 if (userReady)
                 {
                     BroadcastSearch frmBSearch = new BroadcastSearch();
-                    frmBSearch.Show(this);
-                    // The owner is cleared after Show, so the search window does not stay on top
-                    // of or minimise with this form.
-                    frmBSearch.Owner = null;
+                    // Shown without an owner, so the search window does not stay on top of or
+                    // minimise with this form (under Mono, clearing the owner after Show(this)
+                    // took the window off the screen).
+                    frmBSearch.Show();
 
                     frmBSearch.AddClient += new BroadcastSearch.EventHandlerAddClient(bSearch_AddClient);
                 }

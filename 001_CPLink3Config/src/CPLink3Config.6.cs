@@ -80,10 +80,10 @@ namespace CPLink3Config
                 ClientExplorer clientMonitor = new ClientExplorer();
                 clientMonitor.AddDeviceMaskEvt +=
                     new ClientExplorer.EventHandlerAddDeviceMask(clientMonitor_AddDeviceMaskEvt);
-                clientMonitor.Show(this);
-                // Shown with this form as owner and then detached, so the explorer no longer stays
-                // above the main form or minimizes with it.
-                clientMonitor.Owner = null;
+                // Shown without an owner, so the explorer does not stay above the main form or
+                // minimize with it (under Mono, clearing the owner after Show(this) took the
+                // window off the screen).
+                clientMonitor.Show();
             }
         }
 

@@ -1121,6 +1121,17 @@ namespace CPLink3Config
                 }
             }  
 
+            // Mono opens a node's menu before it raises NodeMouseClick, so the right button
+            // selects the node under the mouse as it goes down.
+            private void tv_clients_MouseDown(object sender, MouseEventArgs e)
+            {
+                TreeNode node = tv_clients.GetNodeAt(e.X, e.Y);
+                if ((e.Button == MouseButtons.Right) && (node != null))
+                {
+                    tv_clients.SelectedNode = node;
+                }
+            }
+
             //  graphics client state changed
             private void OnStateGraphicsClient_Changed(CplStateGraphicsClient stateGraphicsClient, CplStateGraphicsClientChangedEventArgs e)
             {
@@ -1278,6 +1289,15 @@ namespace CPLink3Config
             }
         }
 
+        // Mono never shows a header cell's ContextMenuStrip: a right click on a column header opens it here.
+        private void dgv_OutputPanel_MouseDown(object sender, MouseEventArgs e)
+        {
+            if ((e.Button == MouseButtons.Right) && (dgv_OutputPanel.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.ColumnHeader))
+            {
+                cms_OutputPanel.Show(dgv_OutputPanel, e.Location);
+            }
+        }
+
         private void OutputPanelAddMessage(DateTime timeStamp, string szClient, ECplComponent cplComponent, string szMsg, bool bIsErrorMsg)
         {
             lock (dgv_OutputPanel)
@@ -1403,6 +1423,18 @@ namespace CPLink3Config
             {
                 //enforce scrolling towards the bottom position
                 dgv_OutputPanel.FirstDisplayedScrollingRowIndex = lastVisibleRowIdx;
+                // Mono's setter only stores the index; its grid scrolls in the Scroll handler of its
+                // own scroll bar, which gets the bar moved to the bottom here (.NET has no such handler).
+                System.Reflection.MethodInfo monoScroll = typeof(DataGridView).GetMethod("OnVScrollBarScroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                foreach (Control bar in dgv_OutputPanel.Controls)
+                {
+                    VScrollBar vBar = bar as VScrollBar;
+                    if ((monoScroll != null) && (vBar != null) && vBar.Visible)
+                    {
+                        vBar.Value = Math.Max(vBar.Minimum, vBar.Maximum - vBar.LargeChange + 1);
+                        monoScroll.Invoke(dgv_OutputPanel, new object[] { vBar, new ScrollEventArgs(ScrollEventType.Last, vBar.Value) });
+                    }
+                }
             }
         }
 

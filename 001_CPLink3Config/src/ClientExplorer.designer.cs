@@ -86,6 +86,7 @@ namespace CPLink3Config
             this.tv_clients.TabIndex = 0;
             this.tv_clients.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tv_clients_AfterSelect);
             this.tv_clients.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tv_clients_NodeMouseClick);
+            this.tv_clients.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tv_clients_MouseDown);
             // 
             // sc_Main
             // 
@@ -283,6 +284,7 @@ namespace CPLink3Config
             this.dgv_OutputPanel.ShowEditingIcon = false;
             this.dgv_OutputPanel.Size = new System.Drawing.Size(563, 146);
             this.dgv_OutputPanel.TabIndex = 1;
+            this.dgv_OutputPanel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_OutputPanel_MouseDown);
             // 
             // OutputColumnTime
             // 

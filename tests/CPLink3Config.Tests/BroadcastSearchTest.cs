@@ -112,6 +112,7 @@ namespace CPLink3Config.Tests
                     Answering(() => ClickButton("bt_broadcastSearch"), f => Click(f, "OK"));
                     Assert.Contains(Dialogs, d => d.Contains("Unable to check Windows Firewall settings"));
                     BroadcastSearch search = OpenForm<BroadcastSearch>();
+                    Until(() => OnScreen("CP-Link 3 Broadcast Search"));
                     ListView devices = Get<ListView>(search, "lv_Devices");
                     Until(() => Get<Label>(search, "lb_Status").Text.StartsWith("Search complete"));
                     Assert.Equal(new[] { "127.0.0.2", "127.0.0.3" }, devices.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(s => s));

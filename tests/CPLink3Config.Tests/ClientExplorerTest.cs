@@ -21,6 +21,7 @@ namespace CPLink3Config.Tests
             Start();
             ClickButton("bt_ClientExplorer");
             explorer = OpenForm<ClientExplorer>();
+            Until(() => OnScreen("Client Explorer"));
             tree = Get<TreeView>(explorer, "tv_clients");
             log = Get<DataGridView>(explorer, "dgv_OutputPanel");
             Until(() => tree.Nodes["192.0.2.10"] != null && UsbNode.Nodes.Count == 2);
@@ -120,7 +121,7 @@ namespace CPLink3Config.Tests
             Assert.Equal("Autoscroll On", autoscroll.Text);
             // Serial state events are logged every second, more rows than the log shows.
             Until(() => log.Rows.Count > log.DisplayedRowCount(false) + 1);
-            Assert.Equal(log.Rows.Count - 1, log.FirstDisplayedScrollingRowIndex);
+            Assert.False(log.GetRowDisplayRectangle(log.Rows.Count - 1, false).IsEmpty);
             autoscroll.PerformClick();
             Assert.Equal("Autoscroll Off", autoscroll.Text);
             int first = log.FirstDisplayedScrollingRowIndex, rows = log.Rows.Count;
@@ -132,9 +133,13 @@ namespace CPLink3Config.Tests
 
             ContextMenuStrip columns = Get<ContextMenuStrip>(explorer, "cms_OutputPanel");
             Assert.Equal(new[] { "Timestamp", "Client", "Component", "Message" }, columns.Items.Cast<ToolStripItem>().Select(i => i.Text));
-            Assert.Same(columns, log.Columns["OutputColumnClient"].HeaderCell.ContextMenuStrip);
+            // a right click on a column header opens the menu
+            RightClick(log, new System.Drawing.Point(5, 5));
+            Until(() => columns.Visible);
             columns.Items[1].PerformClick();
             Assert.False(log.Columns["OutputColumnClient"].Visible);
+            RightClick(log, new System.Drawing.Point(5, 5));
+            Until(() => columns.Visible);
             columns.Items[1].PerformClick();
             Assert.True(log.Columns["OutputColumnClient"].Visible);
             // The message column cannot be hidden.
@@ -188,7 +193,16 @@ namespace CPLink3Config.Tests
             OpenExplorer();
             TreeNode number = UsbNode.Nodes[1].LastNode;
             ToolStripMenuItem change = Get<ToolStripMenuItem>(explorer, "changeUsbBkDeviceNumberToolStripMenuItem");
-            Answering(() => ClickMenu(number, change), f =>
+            // right clicks on another device first, then on the number: each selects its node before its menu opens
+            number.EnsureVisible();
+            Pump();
+            RightClick(tree, UsbNode.Nodes[0].Bounds.Location + new System.Drawing.Size(5, 5));
+            Until(() => UsbNode.Nodes[0].ContextMenuStrip.Visible);
+            UsbNode.Nodes[0].ContextMenuStrip.Close();
+            RightClick(tree, number.Bounds.Location + new System.Drawing.Size(5, 5));
+            Until(() => number.ContextMenuStrip.Visible);
+            Assert.Same(number, tree.SelectedNode);
+            Answering(() => { change.PerformClick(); number.ContextMenuStrip.Close(); }, f =>
             {
                 if (!(f is ChangeUsbBkDeviceNumber))
                     return false;

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -72,6 +73,28 @@ namespace CPLink3Config.Tests
         {
             typeof(Control).GetMethod("OnMouse" + what, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        /// <summary>Whether the X server shows the window of that title to the user (xwininfo: IsViewable).</summary>
+        protected static bool OnScreen(string title)
+        {
+            return X("xwininfo", "-name \"" + title + "\"").Contains("IsViewable");
+        }
+
+        /// <summary>A right click of the user's mouse (xdotool) at a point of a control.</summary>
+        protected static void RightClick(Control c, System.Drawing.Point p)
+        {
+            System.Drawing.Point s = c.PointToScreen(p);
+            X("xdotool", "mousemove " + s.X + " " + s.Y + " click 3");
+            Pump(300);
+        }
+
+        private static string X(string tool, string args)
+        {
+            Process p = Process.Start(new ProcessStartInfo(tool, args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output;
         }
 
         protected XmlDocument Host()
