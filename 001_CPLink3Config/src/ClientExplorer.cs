@@ -1412,6 +1412,9 @@ namespace CPLink3Config
             OutputScrollToLastVisibleRow();
         }
 
+        // Mono's DataGridView handler of its vertical scroll bar; null on .NET, which has no such handler
+        private static readonly System.Reflection.MethodInfo monoVScrollBarScroll = typeof(DataGridView).GetMethod("OnVScrollBarScroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
         // ensures visibility of the last visible row, called when auoscroll is set
         private void OutputScrollToLastVisibleRow()
         {
@@ -1424,15 +1427,14 @@ namespace CPLink3Config
                 //enforce scrolling towards the bottom position
                 dgv_OutputPanel.FirstDisplayedScrollingRowIndex = lastVisibleRowIdx;
                 // Mono's setter only stores the index; its grid scrolls in the Scroll handler of its
-                // own scroll bar, which gets the bar moved to the bottom here (.NET has no such handler).
-                System.Reflection.MethodInfo monoScroll = typeof(DataGridView).GetMethod("OnVScrollBarScroll", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                // own scroll bar, which gets the bar moved to the bottom here.
                 foreach (Control bar in dgv_OutputPanel.Controls)
                 {
                     VScrollBar vBar = bar as VScrollBar;
-                    if ((monoScroll != null) && (vBar != null) && vBar.Visible)
+                    if ((monoVScrollBarScroll != null) && (vBar != null) && vBar.Visible)
                     {
                         vBar.Value = Math.Max(vBar.Minimum, vBar.Maximum - vBar.LargeChange + 1);
-                        monoScroll.Invoke(dgv_OutputPanel, new object[] { vBar, new ScrollEventArgs(ScrollEventType.Last, vBar.Value) });
+                        monoVScrollBarScroll.Invoke(dgv_OutputPanel, new object[] { vBar, new ScrollEventArgs(ScrollEventType.Last, vBar.Value) });
                     }
                 }
             }
