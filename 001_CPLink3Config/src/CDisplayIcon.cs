@@ -121,7 +121,9 @@ namespace CPLink3Config
 			fSize = fSize < 1 ? 1 : fSize;
 
 			// Create a font with such a size that text is as large as it can be in rectangle
+			Font aFontMeasured = aFont;
 			aFont = new Font(aFont.FontFamily , fSize, aFont.Style);
+			aFontMeasured.Dispose();
 
 			// Draw scaled Font
             System.Windows.Forms.TextRenderer.DrawText (G,
@@ -130,6 +132,7 @@ namespace CPLink3Config
                 this.m_labelMonitorNumber.ClientRectangle,
                 System.Drawing.Color.White,
                 System.Windows.Forms.TextFormatFlags.HorizontalCenter | System.Windows.Forms.TextFormatFlags.VerticalCenter);
+            aFont.Dispose();
             
             // Inactive displays get a 4x4 tile of crossed lines in the canvas colour, repeated
             // over the label, so they appear hatched.
@@ -138,10 +141,16 @@ namespace CPLink3Config
                 // Diagonal lines on grey displays
                 Bitmap diagonal = new Bitmap(4, 4);
                 Graphics bg = Graphics.FromImage(diagonal);
-                bg.DrawLine(new Pen(this.m_panelFrame.Parent.BackColor), 0, 0, diagonal.Width, diagonal.Height);
-                bg.DrawLine(new Pen(this.m_panelFrame.Parent.BackColor), 0, diagonal.Height,diagonal.Width,0);
+                Pen penHatch = new Pen(this.m_panelFrame.Parent.BackColor);
+                bg.DrawLine(penHatch, 0, 0, diagonal.Width, diagonal.Height);
+                bg.DrawLine(penHatch, 0, diagonal.Height,diagonal.Width,0);
                 TextureBrush brHatch = new TextureBrush(diagonal, System.Drawing.Drawing2D.WrapMode.Tile);
                 G.FillRectangle(brHatch, this.m_labelMonitorNumber.DisplayRectangle);
+                // The tile and its drawing objects are released at each paint.
+                brHatch.Dispose();
+                penHatch.Dispose();
+                bg.Dispose();
+                diagonal.Dispose();
             }
             // Displays not usable for clients are crossed out corner to corner on top of any
             // hatching.
@@ -152,6 +161,7 @@ namespace CPLink3Config
                 System.Drawing.Pen p = new System.Drawing.Pen(System.Drawing.Color.Black, 1);
                 G.DrawLine(p, r.Left, r.Top, r.Right, r.Bottom);
                 G.DrawLine(p, r.Right, r.Top, r.Left, r.Bottom);
+                p.Dispose();
             }
             // Draw the offscreen image on the passed in graphics surface.
 			GBuffer.Render(e.Graphics);

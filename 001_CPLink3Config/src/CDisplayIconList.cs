@@ -238,8 +238,11 @@ namespace CPLink3Config {
         }
 
         private bool HasHostDisplaySettingsChanged() {
-            bool bChangesDetected = false;
+            // A display connected or disconnected changes the set of displays itself.
+            bool bChangesDetected = m_hostDisplaySettings.HostDisplays.Count != m_aDisplaysAll.Count;
             foreach (CplHostDisplay hostDisplay in m_hostDisplaySettings.HostDisplays) {
+                if (GetDispIconById(hostDisplay.DeviceId) == null)
+                    bChangesDetected = true;
                 foreach (CDisplayIcon dispIcon in m_aDisplaysAll) {
                     if (hostDisplay.DeviceId.Equals(dispIcon.DeviceId)) {
                         if ( (hostDisplay.UsableForClients != dispIcon.UsableForClients) ||
@@ -421,6 +424,8 @@ namespace CPLink3Config {
             // may now get a neighbor in the active lest and thus gets invalid
 
             m_aDisplaysAll.Add(dispIconMoved);
+            // An icon in the active list is active, so a later drag takes it from that list.
+            dispIconMoved.Active = true;
             // When added to the active list while IsBeingMoved is set, the icon triggers
             // intersection removal and reconnection. The inactive row then has to be placed again
             // to the right of the new bounds.
@@ -840,11 +845,15 @@ namespace CPLink3Config {
                 // Quasi esential displays are active but not related to primary display
                 CDisplayIconListBase quasiEssentialDisps = new CDisplayIconListBase();
 
+                // Without the primary in this list there is nothing to connect to; no cluster
+                // could ever reach it, so the recursion below would never end.
+                if (!Contains(m_dispPrimary))
+                    return;
+
                 // Find quasi-essential displays, which are separated in their own cluster
                 foreach (CDisplayIcon dispIcon in this) {
-                    // Every icon whose cluster lacks the primary is collected. Cluster is expected
-                    // to include the primary for the primary itself, otherwise this would never
-                    // terminate.
+                    // Every icon whose cluster lacks the primary is collected. The primary's own
+                    // cluster includes the primary, so each pass ends with one more icon joined.
                     if (!dispIcon.Cluster.Contains(m_dispPrimary))
                         quasiEssentialDisps.Add(dispIcon);
                 }

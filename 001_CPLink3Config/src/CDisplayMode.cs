@@ -65,7 +65,8 @@ namespace CPLink3Config
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Equal modes give equal hash codes, as Equals compares size and depth.
+            return m_size.GetHashCode() ^ m_resolution.GetHashCode();
         }
     }
 }

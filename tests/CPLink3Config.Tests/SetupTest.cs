@@ -114,11 +114,16 @@ namespace CPLink3Config.Tests
                 Assert.Equal("Ready: Install Extended Desktop Device(s) succeeded.", Get<ToolStripStatusLabel>("statusLabel").Text);
                 // At most 10 displays: with 4 now, 6 more may be installed.
                 Assert.Equal(6, Get<NumericUpDown>(setup, "nd_ExtDesk").Maximum);
+                // The new display gets its icon and its entry in the device list.
+                ComboBox displays = Get<ComboBox>(setup, "cb_HostDisplaysDevices");
+                Until(() => displays.Items.Count == 4);
+                Assert.Contains("DisplayDevice_CPL3ED_2", Icons(setup).Select(i => (string)Prop(i, "DeviceId")));
 
                 Assert.True((bool)Call(setup, "UninstallExtDeskWorker", null, new DoWorkEventArgs("2")));
                 Assert.Null(DisplayAttr("DisplayDevice_CPL3ED_2", "/@DeviceId"));
                 Assert.Equal("Ready: Uninstall Extended Desktop Device succeeded.", Get<ToolStripStatusLabel>("statusLabel").Text);
                 Assert.Equal(7, Get<NumericUpDown>(setup, "nd_ExtDesk").Maximum);
+                Until(() => displays.Items.Count == 3);
             });
         }
 
