@@ -360,6 +360,7 @@ namespace CPLink3Config
         {
             VerifyHardware verifyHardware = new VerifyHardware();
             verifyHardware.ShowDialog(this);
+            verifyHardware.Dispose();
             UpdateVerifiedHardware();
         }
 

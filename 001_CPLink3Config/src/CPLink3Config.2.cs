@@ -986,23 +986,24 @@ namespace CPLink3Config
                                 }
                                 else
                                 {
-                                    System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();
-                                    System.IO.FileStream fsin1 = importInfo.Open(FileMode.Open, FileAccess.Read, FileShare.Read);
-                                    System.IO.FileStream fsin2 = localInfo.Open(FileMode.Open, FileAccess.Read, FileShare.Read);
-                                    byte[] imprhash = md5.ComputeHash(fsin1);
-                                    byte[] localhash = md5.ComputeHash(fsin2);
-                                    // Both hashes come from the same MD5 instance, so they are the
-                                    // same length and indexing localhash is in range.
-                                    for (int i = 0; i < imprhash.Length; i++)
+                                    // The hash and both files are released also when reading fails.
+                                    using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                                    using (System.IO.FileStream fsin1 = importInfo.Open(FileMode.Open, FileAccess.Read, FileShare.Read))
+                                    using (System.IO.FileStream fsin2 = localInfo.Open(FileMode.Open, FileAccess.Read, FileShare.Read))
                                     {
-                                        if (imprhash[i] != localhash[i])
+                                        byte[] imprhash = md5.ComputeHash(fsin1);
+                                        byte[] localhash = md5.ComputeHash(fsin2);
+                                        // Both hashes come from the same MD5 instance, so they are the
+                                        // same length and indexing localhash is in range.
+                                        for (int i = 0; i < imprhash.Length; i++)
                                         {
-                                            bIdentical = false;
-                                            break;
+                                            if (imprhash[i] != localhash[i])
+                                            {
+                                                bIdentical = false;
+                                                break;
+                                            }
                                         }
                                     }
-                                    fsin1.Close();
-                                    fsin2.Close();
 
 
                                 }

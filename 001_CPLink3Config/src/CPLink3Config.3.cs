@@ -35,6 +35,9 @@ namespace CPLink3Config
                 bool bOutOfStoreLockSymbols = false;
                 foreach (CplCfgClientInternal CplConfigInternal in CplConfigInternalAll)
                 {
+                    // A client without an image has no file outside the store.
+                    if (string.IsNullOrEmpty(((CplCfgClient)CplConfigInternal.Client).General.LockSymbol.ImageFile))
+                        continue;
                     FileInfo fiLockSymbol = new FileInfo(
                             ((CplCfgClient)CplConfigInternal.Client)
                         .General
@@ -65,8 +68,11 @@ namespace CPLink3Config
 
 
                 // Create the file to which you serialize. 
-                System.IO.Stream saveFile; 
+                System.IO.Stream saveFile = null; 
                 ZipOutputStream zosSaveFile;
+                // Set once the archive is complete. Otherwise the file is closed and removed
+                // below, so no locked or half-written configuration file is left.
+                bool bSaved = false;
                 try 
                 { 
                     saveFile = File.Create(saveConfigFile.FileName); 
@@ -76,13 +82,16 @@ namespace CPLink3Config
 
                     // The XML is written first, then the lock symbols. Both import methods scan
                     // the whole archive, so the order only affects where entries sit in the file.
-                    AddXmlToExportConfigFile(zosSaveFile);
-                    AddLocksymbolsToExportConfigFile(zosSaveFile);
-                    // Finish writes the zip central directory. Without it the archive cannot be
-                    // opened, even though every entry was written.
-                    zosSaveFile.Finish();
-                    zosSaveFile.Close();
-                    saveFile.Close();
+                    // Each part reports its own failure and then returns false.
+                    if (AddXmlToExportConfigFile(zosSaveFile) && AddLocksymbolsToExportConfigFile(zosSaveFile))
+                    {
+                        // Finish writes the zip central directory. Without it the archive cannot
+                        // be opened, even though every entry was written.
+                        zosSaveFile.Finish();
+                        zosSaveFile.Close();
+                        saveFile.Close();
+                        bSaved = true;
+                    }
                 }
                 catch (Exception ex) 
                 { 
@@ -92,6 +101,14 @@ namespace CPLink3Config
                             MessageBoxIcon.Error); 
                     return; 
                 } 
+                finally
+                {
+                    if (!bSaved && saveFile != null)
+                    {
+                        saveFile.Close();
+                        File.Delete(saveConfigFile.FileName);
+                    }
+                }
             }
         }
 
@@ -130,7 +147,7 @@ namespace CPLink3Config
             }
         }
 
-        private void AddLocksymbolsToExportConfigFile(ZipOutputStream ConfigFile)
+        private bool AddLocksymbolsToExportConfigFile(ZipOutputStream ConfigFile)
         {
             ArrayList lstLocksymbolFilePaths = new ArrayList();
 
@@ -170,14 +187,15 @@ namespace CPLink3Config
             {
                 locksymbolFilePaths[i] = (string)lstLocksymbolFilePaths[i];
             }
-            AddFilesToExportConfigFile(ConfigFile, locksymbolFilePaths, "Locksymbols");
+            return AddFilesToExportConfigFile(ConfigFile, locksymbolFilePaths, "Locksymbols");
         }
 
         private void GetLocksymbolsFromImportConfigFile(string configFilePath, string destDir)
         {
+            Stream configFile = null;
             try
             {
-                Stream configFile = File.OpenRead(configFilePath);
+                configFile = File.OpenRead(configFilePath);
                 ZipInputStream zisConfigFile = new ZipInputStream(configFile);
 
                 ZipEntry entry = null;
@@ -212,6 +230,9 @@ namespace CPLink3Config
             }
             catch (Exception ex) 
             {
+                // The configuration file is released, so it is not left locked.
+                if (configFile != null)
+                    configFile.Close();
                 MessageBox.Show(ex.Message,
                         "CP-Link 3 Load Config",
                         MessageBoxButtons.OK,
@@ -234,7 +255,7 @@ namespace CPLink3Config
                    fullPath.Length > fullDir.Length;
         }
 
-        private void AddXmlToExportConfigFile(ZipOutputStream zosConfigFile)
+        private bool AddXmlToExportConfigFile(ZipOutputStream zosConfigFile)
         {
             try
             {
@@ -249,7 +270,7 @@ namespace CPLink3Config
                                 "CP-Link 3 Save Config",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
-                return;
+                return false;
             }
             string configFilePath = strTempDir + "\\" + strConfigXmlFileName;
 
@@ -261,7 +282,7 @@ namespace CPLink3Config
             
             // An empty subdirectory makes the entry name just the file name, so it sits at the
             // root where the import looks for it.
-            AddFilesToExportConfigFile(zosConfigFile, new string[]{configFilePath}, String.Empty);
+            bool bAdded = AddFilesToExportConfigFile(zosConfigFile, new string[]{configFilePath}, String.Empty);
             
             try
             {
@@ -275,6 +296,7 @@ namespace CPLink3Config
             catch
             {
             }
+            return bAdded;
         }
 
         /// <summary>
@@ -287,9 +309,10 @@ namespace CPLink3Config
         private bool GetXmlFromImportConfigFile(string configFilePath, string destDir)
         {
             bool success = false;
+            Stream configFile = null;
             try
             {
-                Stream configFile = File.OpenRead(configFilePath);
+                configFile = File.OpenRead(configFilePath);
                 ZipInputStream zisConfigFile = new ZipInputStream(configFile);
 
                 ZipEntry entry = null;
@@ -302,8 +325,7 @@ namespace CPLink3Config
                         // writes it there with an empty subdirectory.
                         if (zipEntryName.Equals(strConfigXmlFileName, StringComparison.InvariantCultureIgnoreCase))
                         {
-                            WriteToFileFromImportConfigFile(zisConfigFile, destDir + "\\" + strConfigXmlFileName);
-                            success = true;
+                            success = WriteToFileFromImportConfigFile(zisConfigFile, destDir + "\\" + strConfigXmlFileName);
                             break;
                         }
                     }
@@ -316,6 +338,9 @@ namespace CPLink3Config
             }
             catch (Exception ex) 
             {
+                // The configuration file is released, so it is not left locked.
+                if (configFile != null)
+                    configFile.Close();
                 MessageBox.Show(ex.Message,
                         "CP-Link 3 Load Config",
                         MessageBoxButtons.OK,
@@ -325,7 +350,7 @@ namespace CPLink3Config
             return success;
         }
 
-        private void AddFilesToExportConfigFile(ZipOutputStream zosConfigFile, string[] filePaths, string subDirInConfigFile)
+        private bool AddFilesToExportConfigFile(ZipOutputStream zosConfigFile, string[] filePaths, string subDirInConfigFile)
         {
             string strSubDirInConfigFile = string.Empty;
 
@@ -341,10 +366,11 @@ namespace CPLink3Config
 
             for (int i=0; i<filePaths.Length; i++)
             {
+                FileStream currentFile = null;
                 try
                 {
                     FileInfo currentFileInfo = new FileInfo(filePaths[i]);
-                    FileStream currentFile = File.OpenRead(currentFileInfo.FullName);
+                    currentFile = File.OpenRead(currentFileInfo.FullName);
 
                     // Only the file name is kept in the entry name. Two different folders holding
                     // files with the same name would therefore give two entries with the same
@@ -363,22 +389,27 @@ namespace CPLink3Config
                 }
                 catch (Exception ex)
                 {
+                    // The source file is released before the failure is reported.
+                    if (currentFile != null)
+                        currentFile.Close();
                     MessageBox.Show(ex.Message,
                         "CP-Link 3 Save Config",
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
-                    // After the first file that fails, the remaining files are not added. The
-                    // archive keeps the entries written so far.
-                    break;
+                    // The first file that fails ends the export: the remaining files are not
+                    // added, and the caller does not keep the incomplete archive.
+                    return false;
                 }
             }
+            return true;
         }
 
-        private void WriteToFileFromImportConfigFile(ZipInputStream zisConfigFile, string destFilePath)
+        private bool WriteToFileFromImportConfigFile(ZipInputStream zisConfigFile, string destFilePath)
         {
+            FileStream file = null;
             try
             {
-                FileStream file = File.Create(destFilePath);
+                file = File.Create(destFilePath);
                 BinaryWriter writer = new BinaryWriter(file);
 
                 byte[] buffer = new byte[2048];
@@ -395,12 +426,16 @@ namespace CPLink3Config
             }
             catch (Exception ex)
             {
+                // The destination file is released, so it is not left locked.
+                if (file != null)
+                    file.Close();
                 MessageBox.Show(ex.Message,
                     "CP-Link 3 Load Config",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
-                return;
+                return false;
             }
+            return true;
         }
 
         private void dg_clients_Sorted(object sender, EventArgs e)

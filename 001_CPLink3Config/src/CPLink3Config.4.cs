@@ -194,7 +194,7 @@ namespace CPLink3Config
             }
             else
             {
-                pb_Locksymbol.Image = null;
+                setLocksymbolPreviewImage(null);
             }
         }
 
@@ -484,7 +484,7 @@ namespace CPLink3Config
                         loadedLockSymbol.Dispose();
 
                         //success
-                        pb_Locksymbol.Image = bmpCopy;
+                        setLocksymbolPreviewImage(bmpCopy);
                         pb_Locksymbol.SizeMode = PictureBoxSizeMode.Zoom;
 
                         bBmpCreationFailed = false;
@@ -505,13 +505,28 @@ namespace CPLink3Config
                 //could not find a valid file to show. Display a blank picture (just two red lines)
                 Bitmap bmpBlank = new Bitmap(100, 100);
                 Graphics g = Graphics.FromImage(bmpBlank);
-                g.DrawLine(new Pen(new SolidBrush(Color.FromArgb(255,Color.Red))), 100,100,0,0);
-                g.DrawLine(new Pen(new SolidBrush(Color.FromArgb(255,Color.Red))), 100,0 ,0,100);
+                SolidBrush brRed = new SolidBrush(Color.FromArgb(255,Color.Red));
+                Pen penRed = new Pen(brRed);
+                g.DrawLine(penRed, 100,100,0,0);
+                g.DrawLine(penRed, 100,0 ,0,100);
+                penRed.Dispose();
+                brRed.Dispose();
                 g.Dispose();
-                pb_Locksymbol.Image = bmpBlank;
+                setLocksymbolPreviewImage(bmpBlank);
                 pb_Locksymbol.SizeMode = PictureBoxSizeMode.Zoom;
                 return;
             }
+        }
+
+        /// <summary>
+        /// The preview owns the image it shows, so the image it replaces is released.
+        /// </summary>
+        private void setLocksymbolPreviewImage(Image image)
+        {
+            Image imagePrevious = pb_Locksymbol.Image;
+            pb_Locksymbol.Image = image;
+            if (imagePrevious != null)
+                imagePrevious.Dispose();
         }
 
         /// <summary>

@@ -359,7 +359,9 @@ namespace CPLink3Config
                         mask1.ProductId == mask2.ProductId &&
                         mask1.VendorId == mask2.VendorId)
                     {
+                        // Each entry of the first list takes one match only, so duplicates must pair up too.
                         TempList2.Remove(i);
+                        break;
                     }
                 }
             }
@@ -514,7 +516,10 @@ namespace CPLink3Config
                         // The ping needs a 32-byte payload and times out after 1000 ms. Send
                         // throws if the address cannot be resolved, rather than returning a failed
                         // status.
-                        PingReply reply = pingSender.Send(strDeviceIp, timeout, buffer, options);
+                        PingReply reply;
+                        // The ping is released as soon as it has answered or failed.
+                        using (pingSender)
+                            reply = pingSender.Send(strDeviceIp, timeout, buffer, options);
                         if (reply.Status == IPStatus.Success)
                         {
                             //valid string format

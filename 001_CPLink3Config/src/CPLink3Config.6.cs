@@ -189,6 +189,7 @@ namespace CPLink3Config
                     UseLocalListEntriesClientSideConfiguredDialog_ImportUseLocalListClientSideConfigured);
             // The import event is raised while this modal dialog is open.
             UseLocalListEntriesClientSideConfiguredDialog.ShowDialog();
+            UseLocalListEntriesClientSideConfiguredDialog.Dispose();
         }
 
         private void pasteFromClipboardToolStripMenuItem_Click(object sender, EventArgs e)

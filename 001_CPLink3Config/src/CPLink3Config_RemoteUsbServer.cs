@@ -102,8 +102,8 @@ namespace CPLink3Config
                 }
 
                 // Each list is cleared and then filled again, so entries that exist only on a
-                // client are dropped. The shown client is usually in the selection too; its own
-                // list is then cleared before it is copied from, which empties it.
+                // client are dropped. The shown client is a copy of the first selected client, so
+                // the list copied from is not among those cleared.
                 ccsListCl.RemoveAll();
                 foreach (CplUsbDeviceMask cpm in ccsList)
                 {

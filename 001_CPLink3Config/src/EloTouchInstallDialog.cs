@@ -126,6 +126,7 @@ namespace CPLink3Config
 
             // Block on the process to complete.
             p.WaitForExit();
+            p.Dispose();
 
             // The status is set as complete once the setup exits, whatever its exit code.
             m_cplink3Form.setStatusLabel(true, "Install EloTouch Driver complete");

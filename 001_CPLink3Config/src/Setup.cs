@@ -211,6 +211,7 @@ namespace CPLink3Config
             proc.Start();
             // This blocks the UI thread until regsvr32 exits. The exit code is not checked.
             proc.WaitForExit();
+            proc.Dispose();
         }
 
         private void bt_Close_Click(object sender, EventArgs e)
@@ -303,6 +304,7 @@ namespace CPLink3Config
             // This is called from the worker, so onInstallExtDesktopComplete must marshal to the
             // UI thread.
             onInstallExtDesktopComplete(proc.ExitCode);
+            proc.Dispose();
             return true;
         }
 
@@ -422,6 +424,7 @@ namespace CPLink3Config
             proc.WaitForExit();
 
             onUninstallExtDesktopComplete(proc.ExitCode);
+            proc.Dispose();
             return true;
         }
         

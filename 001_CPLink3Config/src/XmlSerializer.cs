@@ -297,8 +297,10 @@ namespace CPLink3Config
                     // declare the next CplCfgClient
                     CplCfgClient newCfgClient = new CplCfgClient();
 
-                    // next element to work with
-                    XmlElement el1 = (XmlElement)cfgClientsNode.ChildNodes[i];
+                    // next element to work with; comments and other non-element nodes are skipped
+                    XmlElement el1 = cfgClientsNode.ChildNodes[i] as XmlElement;
+                    if (el1 == null)
+                        continue;
 
                     XmlNode generalNode = el1.GetElementsByTagName("General")[0];
                     if (generalNode != null)
@@ -464,7 +466,9 @@ namespace CPLink3Config
                         {
                             for (int n = 0; n < remoteSerialPortsNode.ChildNodes.Count; n++)
                             {
-                                XmlElement el2 = (XmlElement)remoteSerialPortsNode.ChildNodes[n];
+                                XmlElement el2 = remoteSerialPortsNode.ChildNodes[n] as XmlElement;
+                                if (el2 == null)
+                                    continue;
 
                                 try
                                 {
@@ -499,7 +503,8 @@ namespace CPLink3Config
                         XmlNode usbDeviceBlackListNode = ((XmlElement)remoteUsbServerNode).GetElementsByTagName("UsbDeviceBlackList")[0];
                         if (usbDeviceBlackListNode != null)
                         {
-                            foreach (XmlElement el2 in usbDeviceBlackListNode.ChildNodes)
+                            // "*" selects the element children only, so comments are skipped here and below.
+                            foreach (XmlElement el2 in usbDeviceBlackListNode.SelectNodes("*"))
                             {
                                 CplUsbDeviceMask usbDeviceMask = new CplUsbDeviceMask();
 
@@ -552,7 +557,7 @@ namespace CPLink3Config
                         XmlNode usbDeviceUseLocalListNode = ((XmlElement)remoteUsbServerNode).GetElementsByTagName("UsbDeviceUseLocalList")[0];
                         if (usbDeviceUseLocalListNode != null)
                         {
-                            foreach (XmlElement el2 in usbDeviceUseLocalListNode.ChildNodes)
+                            foreach (XmlElement el2 in usbDeviceUseLocalListNode.SelectNodes("*"))
                             {
                                 CplUsbDeviceMask usbDeviceMask = new CplUsbDeviceMask();
 
@@ -605,7 +610,7 @@ namespace CPLink3Config
                         XmlNode usbDeviceWhiteListNode = ((XmlElement)remoteUsbServerNode).GetElementsByTagName("UsbDeviceWhiteList")[0];
                         if (usbDeviceWhiteListNode != null)
                         {
-                            foreach (XmlElement el2 in usbDeviceWhiteListNode.ChildNodes)
+                            foreach (XmlElement el2 in usbDeviceWhiteListNode.SelectNodes("*"))
                             {
                                 CplUsbDeviceMask usbDeviceMask = new CplUsbDeviceMask();
 
@@ -658,7 +663,7 @@ namespace CPLink3Config
                         XmlNode usbReservedPortListNode = ((XmlElement)remoteUsbServerNode).GetElementsByTagName("UsbReservedPortList")[0];
                         if (usbReservedPortListNode != null)
                         {
-                            foreach (XmlElement el2 in usbReservedPortListNode.ChildNodes)
+                            foreach (XmlElement el2 in usbReservedPortListNode.SelectNodes("*"))
                             {
                                 CplUsbDeviceMask usbDeviceMask = new CplUsbDeviceMask();
 

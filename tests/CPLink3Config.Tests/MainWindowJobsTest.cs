@@ -218,6 +218,17 @@ namespace CPLink3Config.Tests
         }
 
         [Fact]
+        public void AClientWithoutALockSymbolImageIsSaved()
+        {
+            StoreClients("Panel 1", "192.0.2.10");
+            Start();
+            Assert.Equal("", Clients[0].Client.General.LockSymbol.ImageFile);
+            string file = Path.Combine(DataDir, "plant.cplink3");
+            Save(file);
+            Assert.True(File.Exists(file));
+        }
+
+        [Fact]
         public void AFileOnTheCommandLineIsImported()
         {
             Start();

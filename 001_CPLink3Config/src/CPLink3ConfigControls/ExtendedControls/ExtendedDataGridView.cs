@@ -23,14 +23,15 @@ namespace CPLink3ConfigControls.ExtendedControls
         {
             base.OnHandleCreated(e);
             // Headers get menus only in the running tool, not in the designer, and only for
-            // columns that exist when the handle is created. Columns added later get none.
+            // columns that exist when the handle is created. Columns added later get none. The
+            // menus belong to the grid's components, which are released with the grid.
             if (!this.DesignMode)
             {
                 foreach (DataGridViewColumn col in this.Columns)
                 {
                     if (col.HeaderCell != null)
                     {
-                        col.HeaderCell.ContextMenuStrip = new ContextMenuStrip();
+                        col.HeaderCell.ContextMenuStrip = new ContextMenuStrip(this.components);
                     }
                 }
             }
