@@ -238,9 +238,11 @@ namespace CPLink3Config {
         }
 
         private bool HasHostDisplaySettingsChanged() {
-            // A display connected or disconnected changes the set of displays itself.
-            bool bChangesDetected = m_hostDisplaySettings.HostDisplays.Count != m_aDisplaysAll.Count;
-            foreach (CplHostDisplay hostDisplay in m_hostDisplaySettings.HostDisplays) {
+            // The host displays are read once. A display connected or disconnected changes the
+            // set of displays itself.
+            CplHostDisplayColl hostDisplays = m_hostDisplaySettings.HostDisplays;
+            bool bChangesDetected = hostDisplays.Count != m_aDisplaysAll.Count;
+            foreach (CplHostDisplay hostDisplay in hostDisplays) {
                 if (GetDispIconById(hostDisplay.DeviceId) == null)
                     bChangesDetected = true;
                 foreach (CDisplayIcon dispIcon in m_aDisplaysAll) {
