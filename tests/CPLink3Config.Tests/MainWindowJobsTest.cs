@@ -314,20 +314,12 @@ namespace CPLink3Config.Tests
 
         private void Type(NumericUpDown box, decimal value)
         {
-            box.Focus();
-            Pump();
-            box.Value = value;
-            Grid.Focus();
-            Pump();
+            Edit(box, () => box.Value = value);
         }
 
         private void Select(ComboBox box, object item)
         {
-            box.Focus();
-            Pump();
-            box.SelectedItem = item;
-            Grid.Focus();
-            Pump();
+            Edit(box, () => box.SelectedItem = item);
         }
 
         private void Save(string file)

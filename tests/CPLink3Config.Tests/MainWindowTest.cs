@@ -107,9 +107,15 @@ namespace CPLink3Config.Tests
         /// <summary>Enters text as a user does: focus, type, then leave the box for the grid.</summary>
         protected void Type(TextBox box, string text)
         {
+            Edit(box, () => box.Text = text);
+        }
+
+        /// <summary>Changes a control as a user does: focus it, change it, then leave it for the grid.</summary>
+        protected void Edit(Control box, Action change)
+        {
             box.Focus();
             Pump();
-            box.Text = text;
+            change();
             Grid.Focus();
             Pump();
         }
