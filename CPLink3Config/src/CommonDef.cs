@@ -123,7 +123,3 @@ namespace CPLink3Config
     internal delegate void EventHandlerDisplayIconsRearranged();
     #endregion
 }
-
-// Imported by CPLink3Config.3.cs and CPLink3Config.5.cs; nothing in them is used
-namespace CPLink3ConfigSettings { }
-namespace CPLink3ConfigControls.CustomWinFormDialogs { }

@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using ICSharpCode.SharpZipLib.Zip;
 using CPLink3ControlLib;
 using CPLink3ConfigControls.ExtendedControls;
-using CPLink3ConfigControls.CustomWinFormDialogs;
 using NetFwTypeLib;
 
 namespace CPLink3Config

@@ -11,7 +11,6 @@ using System.Security.Permissions;
 using System.Xml.Schema;
 using CPLink3ConfigControls;
 using CPLink3ConfigControls.ExtendedControls;
-using CPLink3ConfigSettings;
 using CPLink3ControlLib;
 using ICSharpCode.SharpZipLib.Zip;
 
