@@ -338,16 +338,13 @@ namespace CPLink3Config
 		/// </summary>
 		private string getVersionString(FileData pFileData, int pNumber)
 		{
-			string text = "";
 			if (pNumber == 1)
 			{
-				text = string.Format("{0,-30:G}{1,10:G}", pFileData.Caption, pFileData.ExeVersion + "\r\n");
-				return text;
+				return string.Format("{0,-30:G}{1,10:G}", pFileData.Caption, pFileData.ExeVersion + "\r\n");
 			}
 			if (pNumber == 2)
 			{
-				text = string.Format("{0,-30:G}{1,10:G}", pFileData.Caption, pFileData.WinVersion + "(" + pFileData.ExeVersion + ")" + "\r\n");
-				return text;
+				return string.Format("{0,-30:G}{1,10:G}", pFileData.Caption, pFileData.WinVersion + "(" + pFileData.ExeVersion + ")" + "\r\n");
 			}
 			return null;
 		}

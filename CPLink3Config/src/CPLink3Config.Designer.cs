@@ -1390,7 +1390,7 @@ namespace CPLink3Config
             // 
             // openConfigFile
             // 
-            this.openConfigFile.FileOk += new System.ComponentModel.CancelEventHandler(this.openXmlFile_FileOk);
+            this.openConfigFile.FileOk += new System.ComponentModel.CancelEventHandler(this.openConfigFile_FileOk);
             // 
             // saveConfigFile
             // 

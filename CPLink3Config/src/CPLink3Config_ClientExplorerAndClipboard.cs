@@ -210,10 +210,10 @@ namespace CPLink3Config
             IDataObject data = System.Windows.Forms.Clipboard.GetDataObject();
             // The clipboard format name is the type's full name. The copy side and the menu checks
             // below must use the same name.
-            String strClString = typeof(CplUsbDeviceMaskSerializable).FullName;
-            if (data.GetDataPresent(strClString))
+            String strClipboardFormat = typeof(CplUsbDeviceMaskSerializable).FullName;
+            if (data.GetDataPresent(strClipboardFormat))
             {
-                CplUsbDeviceMaskSerializable cbUsbDevMask = data.GetData(strClString) as CplUsbDeviceMaskSerializable;
+                CplUsbDeviceMaskSerializable cbUsbDevMask = data.GetData(strClipboardFormat) as CplUsbDeviceMaskSerializable;
                 CplUsbDeviceMaskColl deviceMaskList = null;
                 EUsbDeviceMaskCollType devMaskCollType = EUsbDeviceMaskCollType.BlackList;
                 // The target list comes from the visible list tab, not from where the mask was

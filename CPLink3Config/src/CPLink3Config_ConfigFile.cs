@@ -13,6 +13,7 @@ using CPLink3ConfigControls;
 using CPLink3ConfigControls.ExtendedControls;
 using CPLink3ControlLib;
 using ICSharpCode.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip.Compression;
 
 
 namespace CPLink3Config
@@ -35,10 +36,10 @@ namespace CPLink3Config
                 foreach (CplCfgClientInternal CplConfigInternal in CplConfigInternalAll)
                 {
                     // A client without an image has no file outside the store.
-                    if (string.IsNullOrEmpty(((CplCfgClient)CplConfigInternal.Client).General.LockSymbol.ImageFile))
+                    if (string.IsNullOrEmpty(CplConfigInternal.Client.General.LockSymbol.ImageFile))
                         continue;
                     FileInfo fiLockSymbol = new FileInfo(
-                            ((CplCfgClient)CplConfigInternal.Client)
+                            CplConfigInternal.Client
                         .General
                         .LockSymbol
                         .ImageFile);
@@ -77,7 +78,7 @@ namespace CPLink3Config
                     saveFile = File.Create(saveConfigFile.FileName); 
                     zosSaveFile = new ZipOutputStream(saveFile);
                     // Level 9 is the highest compression level SharpZipLib offers.
-                    zosSaveFile.SetLevel(9);
+                    zosSaveFile.SetLevel(Deflater.BEST_COMPRESSION);
 
                     // The XML is written first, then the lock symbols. Both import methods scan
                     // the whole archive, so the order only affects where entries sit in the file.
@@ -152,7 +153,7 @@ namespace CPLink3Config
 
             foreach (CplCfgClientInternal CplConfigInternal in CplConfigInternalAll)
             {
-                string locksymbolFile = ((CplCfgClient)CplConfigInternal.Client).General.LockSymbol.ImageFile;
+                string locksymbolFile = CplConfigInternal.Client.General.LockSymbol.ImageFile;
 
                 // Clients with no image, or whose image file no longer exists, add nothing to the
                 // archive.
@@ -455,7 +456,7 @@ namespace CPLink3Config
                 foreach (DataGridViewRow dgvr in this.dg_clients.Rows)
                 {
                     CplCfgClientInternal CplCfgClientInternalSorted = dgvr.DataBoundItem as CplCfgClientInternal;
-                    ip = ((CplCfgClient)CplCfgClientInternalSorted.Client).General.IpAddress;
+                    ip = CplCfgClientInternalSorted.Client.General.IpAddress;
 
                     if (aSelectedClientForSorting.Contains(ip))
                     {

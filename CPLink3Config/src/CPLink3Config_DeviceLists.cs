@@ -30,22 +30,20 @@ namespace CPLink3Config
                 int index = dgv_ReservedPortList.SelectedCells[0].OwningRow.Index;
                 if (index > 0)
                 {
-                    CplUsbDeviceMaskColl List = null;
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbReservedPortList;
+                    CplUsbDeviceMaskColl List = ClientShownInTabControl.Client.RemoteUsbServer.UsbReservedPortList;
 
-                    // This is the grid row count, not a next index. The last row's column 0 gives
-                    // the highest list position to rotate through.
-                    int index_next = dgv_ReservedPortList.Rows.Count;
+                    // The last row's column 0 gives the highest list position to rotate through.
+                    int rowCount = dgv_ReservedPortList.Rows.Count;
 
                     int RowHandle = int.Parse(dgv_ReservedPortList.SelectedRows[0].Cells[0].Value.ToString());
-                    int RowHandle_last = int.Parse(dgv_ReservedPortList.Rows[index_next - 1].Cells[0].Value.ToString());
+                    int RowHandle_last = int.Parse(dgv_ReservedPortList.Rows[rowCount - 1].Cells[0].Value.ToString());
 
 
                     // Column 0 holds the list position, which can differ from the grid index.
                     // Moving up from position 3 with positions 0..5 works in two steps: position 2
                     // goes to the end, then positions 3, 4 and 5 each go to the end. That leaves
                     // 0,1,3,2,4,5.
-                    CplUsbDeviceMask entry_temp =(CplUsbDeviceMask) List[RowHandle - 1];
+                    CplUsbDeviceMask entry_temp = List[RowHandle - 1];
                     List.Remove(RowHandle - 1);
                     List.Add(entry_temp);
 
@@ -54,7 +52,7 @@ namespace CPLink3Config
                     // one returns to its old relative order.
                     for (int k = 0; k < RowHandle_last - RowHandle; k++)
                     {
-                        CplUsbDeviceMask entry_temp2 = (CplUsbDeviceMask)List[RowHandle];
+                        CplUsbDeviceMask entry_temp2 = List[RowHandle];
                         List.Remove(RowHandle);
                         List.Add(entry_temp2);
                     }
@@ -81,16 +79,15 @@ namespace CPLink3Config
             if (dg_clients.SelectedRows.Count == 1)
             {
 
-                int index_next = dgv_ReservedPortList.Rows.Count;
+                int rowCount = dgv_ReservedPortList.Rows.Count;
                 int index = dgv_ReservedPortList.SelectedCells.Count > 0 ? dgv_ReservedPortList.SelectedCells[0].OwningRow.Index : -1;
 
-                if ((dgv_ReservedPortList.RowCount > 0) && (dgv_ReservedPortList.SelectedRows.Count > 0) && (index < index_next - 1))
+                if ((dgv_ReservedPortList.RowCount > 0) && (dgv_ReservedPortList.SelectedRows.Count > 0) && (index < rowCount - 1))
                 {
-                    CplUsbDeviceMaskColl List = null;
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbReservedPortList;
+                    CplUsbDeviceMaskColl List = ClientShownInTabControl.Client.RemoteUsbServer.UsbReservedPortList;
 
                     int RowHandle = int.Parse(dgv_ReservedPortList.SelectedRows[0].Cells[0].Value.ToString());
-                    int RowHandle_last = int.Parse(dgv_ReservedPortList.Rows[index_next - 1].Cells[0].Value.ToString());
+                    int RowHandle_last = int.Parse(dgv_ReservedPortList.Rows[rowCount - 1].Cells[0].Value.ToString());
 
                     if (dgv_ReservedPortList.SelectedRows.Count != 0)
                     {
@@ -98,7 +95,7 @@ namespace CPLink3Config
                         // Moving down from position 2 with positions 0..5: position 2 goes to the
                         // end, then positions 4 and 5 go to the end. That leaves 0,1,3,4,5,2, and
                         // after the loop only 3 precedes 2.
-                        CplUsbDeviceMask entry_temp = (CplUsbDeviceMask)List[RowHandle];
+                        CplUsbDeviceMask entry_temp = List[RowHandle];
                         List.Remove(RowHandle);
                         List.Add(entry_temp);
 
@@ -106,7 +103,7 @@ namespace CPLink3Config
                         // right after the selection must stay ahead of the moved one.
                         for (int k = 0; k < RowHandle_last - RowHandle - 1; k++)
                         {
-                            CplUsbDeviceMask entry_temp2 = (CplUsbDeviceMask)List[RowHandle + 1];
+                            CplUsbDeviceMask entry_temp2 = List[RowHandle + 1];
                             List.Remove(RowHandle + 1);
                             List.Add(entry_temp2);
                         }
@@ -134,16 +131,16 @@ namespace CPLink3Config
             switch (ListType)
             {
                 case EUsbDeviceMaskCollType.BlackList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceBlackList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceBlackList;
                     break;
                 case EUsbDeviceMaskCollType.UseLocalList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceUseLocalList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceUseLocalList;
                     break;
                 case EUsbDeviceMaskCollType.WhiteList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceWhiteList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceWhiteList;
                     break;
                 case EUsbDeviceMaskCollType.ReservedPortList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbReservedPortList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbReservedPortList;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("ListType");
@@ -169,19 +166,19 @@ namespace CPLink3Config
             switch (ListType)
             {
                 case EUsbDeviceMaskCollType.BlackList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceBlackList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceBlackList;
                     Grid = dgv_DeviceBlacklist;
                     break;
                 case EUsbDeviceMaskCollType.UseLocalList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceUseLocalList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceUseLocalList;
                     Grid = dgv_DeviceUseLocallist;
                     break;
                 case EUsbDeviceMaskCollType.WhiteList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceWhiteList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceWhiteList;
                     Grid = dgv_DeviceWhiteList;
                     break;
                 case EUsbDeviceMaskCollType.ReservedPortList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbReservedPortList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbReservedPortList;
                     Grid = dgv_ReservedPortList;
                     break;
                 default:
@@ -213,19 +210,19 @@ namespace CPLink3Config
             switch (ListType)
             {
                 case EUsbDeviceMaskCollType.BlackList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceBlackList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceBlackList;
                     Grid = dgv_DeviceBlacklist;
                     break;
                 case EUsbDeviceMaskCollType.UseLocalList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceUseLocalList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceUseLocalList;
                     Grid = dgv_DeviceUseLocallist;
                     break;
                 case EUsbDeviceMaskCollType.WhiteList:
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceWhiteList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceWhiteList;
                     Grid = dgv_DeviceWhiteList;
                     break;
                 case EUsbDeviceMaskCollType.ReservedPortList: 
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbReservedPortList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbReservedPortList;
                     Grid = dgv_ReservedPortList;
                     break;
                 default:
@@ -279,19 +276,19 @@ namespace CPLink3Config
             {
                 case EUsbDeviceMaskCollType.BlackList:
                     Grid = dgv_DeviceBlacklist;
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceBlackList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceBlackList;
                     break;
                 case EUsbDeviceMaskCollType.UseLocalList:
                     Grid = dgv_DeviceUseLocallist;
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceUseLocalList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceUseLocalList;
                     break;
                 case EUsbDeviceMaskCollType.WhiteList:
                     Grid = dgv_DeviceWhiteList;
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbDeviceWhiteList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbDeviceWhiteList;
                     break;
                 case EUsbDeviceMaskCollType.ReservedPortList:
                     Grid = dgv_ReservedPortList;
-                    List = ((ICplCfgClient)ClientShownInTabControl.Client).RemoteUsbServer.UsbReservedPortList;
+                    List = ClientShownInTabControl.Client.RemoteUsbServer.UsbReservedPortList;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("ListType");
@@ -302,11 +299,11 @@ namespace CPLink3Config
             {
                 string[] row = new string[] { i.ToString(),
                                               List[i].Name,
-                                              (string.Format("0x{0:x4}", List[i].VendorId)).ToString(),
-                                              (string.Format("0x{0:x4}", List[i].ProductId)).ToString(),
-                                              (string.Format("0x{0:x2}", List[i].InterfaceClass)).ToString(),
-                                              (string.Format("0x{0:x2}", List[i].InterfaceSubClass)).ToString(),
-                                              (string.Format("0x{0:x2}", List[i].InterfaceProtocol)).ToString() };
+                                              string.Format("0x{0:x4}", List[i].VendorId),
+                                              string.Format("0x{0:x4}", List[i].ProductId),
+                                              string.Format("0x{0:x2}", List[i].InterfaceClass),
+                                              string.Format("0x{0:x2}", List[i].InterfaceSubClass),
+                                              string.Format("0x{0:x2}", List[i].InterfaceProtocol) };
                 // Columns from index 2 onward are numeric IDs. A zero value is shown as "-", which
                 // is read as matching any value. Name, in column 1, is never replaced.
                 for (int k=2 ; k<row.Length ; k++)
@@ -450,9 +447,9 @@ namespace CPLink3Config
                 DataGridViewRowCollection rows = dgv_Serial.Rows;
 
                 string status = string.Empty;
-                string remoteSerialPort = ((ICplRemoteSerialPort)ClientShownInTabControl.Client.RemoteSerialServer.RemoteSerialPorts[i]).RemotePortName;
-                string localSerialPort =  ((ICplRemoteSerialPort)ClientShownInTabControl.Client.RemoteSerialServer.RemoteSerialPorts[i]).LocalPortName;
-                bool eloTouchMode = ((ICplRemoteSerialPort)ClientShownInTabControl.Client.RemoteSerialServer.RemoteSerialPorts[i]).EloTouchMode;
+                string remoteSerialPort = ClientShownInTabControl.Client.RemoteSerialServer.RemoteSerialPorts[i].RemotePortName;
+                string localSerialPort =  ClientShownInTabControl.Client.RemoteSerialServer.RemoteSerialPorts[i].LocalPortName;
+                bool eloTouchMode = ClientShownInTabControl.Client.RemoteSerialServer.RemoteSerialPorts[i].EloTouchMode;
 
                 // An empty local port name means the remote port is not currently mapped on this
                 // host.
@@ -470,8 +467,7 @@ namespace CPLink3Config
                 {
                     status = "active";
                 }
-                string[] newRow = new string[] { remoteSerialPort, localSerialPort, status };
-                rows.Add(newRow);
+                rows.Add(new string[] { remoteSerialPort, localSerialPort, status });
             }
             foreach (DataGridViewRow row in dgv_Serial.Rows)
                 row.ContextMenuStrip = this.contextMenuStrip_serialPortList;
@@ -600,7 +596,7 @@ namespace CPLink3Config
                     CplCfgClientInternal iClient = row.DataBoundItem as CplCfgClientInternal;
                     for (int i = iClient.Client.RemoteSerialServer.RemoteSerialPorts.Count-1 ; i >= 0; i--)
                     {
-                        if (((ICplRemoteSerialPort)iClient.Client.RemoteSerialServer.RemoteSerialPorts[i]).RemotePortName.Equals(serialPortName))
+                        if (iClient.Client.RemoteSerialServer.RemoteSerialPorts[i].RemotePortName.Equals(serialPortName))
                         {
                             iClient.Client.RemoteSerialServer.RemoteSerialPorts.Remove(i);
                             handleOfTempPortForDeletion = i;
@@ -624,32 +620,32 @@ namespace CPLink3Config
         private void cb_display_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // The combobox index is assumed to match the HostDisplays order.
-            ICplHostDisplay Screen1 = cplDisplaySettings.HostDisplays[cb_display.SelectedIndex];
-            m_dispIconList.MarkIconSelected(Screen1.DeviceId);
+            ICplHostDisplay selectedDisplay = cplDisplaySettings.HostDisplays[cb_display.SelectedIndex];
+            m_dispIconList.MarkIconSelected(selectedDisplay.DeviceId);
             // An inactive display shows its last active mode. A zero width or height means there
             // is no recorded mode, and a colour resolution of -1 means there is no recorded depth.
-            if (Screen1.Active == true)
+            if (selectedDisplay.Active == true)
             {
-                txt_resolution.Text = Screen1.CurrentMode.Size.cx.ToString() + "x" + Screen1.CurrentMode.Size.cy.ToString();
-                txt_colorDepth.Text = ((int)(Screen1.CurrentMode.ColorResolution)).ToString("d");
+                txt_resolution.Text = selectedDisplay.CurrentMode.Size.cx.ToString() + "x" + selectedDisplay.CurrentMode.Size.cy.ToString();
+                txt_colorDepth.Text = ((int)(selectedDisplay.CurrentMode.ColorResolution)).ToString("d");
             }
             else
             {
-                if (Screen1.LastActiveMode.Size.cx == 0 || Screen1.LastActiveMode.Size.cy == 0)
+                if (selectedDisplay.LastActiveMode.Size.cx == 0 || selectedDisplay.LastActiveMode.Size.cy == 0)
                 {
                     txt_resolution.Text = "N/A";
                 }
                 else
                 {
-                    txt_resolution.Text = Screen1.LastActiveMode.Size.cx.ToString() + "x" + Screen1.LastActiveMode.Size.cy.ToString();
+                    txt_resolution.Text = selectedDisplay.LastActiveMode.Size.cx.ToString() + "x" + selectedDisplay.LastActiveMode.Size.cy.ToString();
                 }
-                if ((int)Screen1.LastActiveMode.ColorResolution == -1)
+                if (selectedDisplay.LastActiveMode.ColorResolution == ECplDisplayColorResolution.CplDisplayColorResUndef)
                 {
                     txt_colorDepth.Text = "N/A";
                 }
                 else
                 {
-                    txt_colorDepth.Text = ((int)(Screen1.LastActiveMode.ColorResolution)).ToString("d");
+                    txt_colorDepth.Text = ((int)(selectedDisplay.LastActiveMode.ColorResolution)).ToString("d");
                 }
             }
         }

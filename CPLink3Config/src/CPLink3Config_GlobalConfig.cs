@@ -359,11 +359,11 @@ namespace CPLink3Config
             CplRemoteSerialPortColl SerialPortColl = null;
             try
             {
-                CplStateRemoteSerialPortServer test = cplStateReader.RetrieveStateRemoteSerialPortServer(IpAddress);
+                CplStateRemoteSerialPortServer serialPortServerState = cplStateReader.RetrieveStateRemoteSerialPortServer(IpAddress);
                 CplStateOpState opstate = null;
                 // If the state query throws, SerialPortColl stays null and null is returned, so
                 // callers must handle a null collection.
-                test.GetCurrentState(out opstate, out SerialPortColl);
+                serialPortServerState.GetCurrentState(out opstate, out SerialPortColl);
             }
             catch (Exception ex)
             {
@@ -699,12 +699,12 @@ namespace CPLink3Config
                 }
                 signaledObj = WaitHandle.WaitAny(waitHandles);
             }
-            CplConfig cplConfig; CplConfigStatus ConfigStatus2;
+            CplConfig cplConfig; CplConfigStatus completionStatus;
             // The config read back from the writer's completion is the one compared against the
             // internal list, not the config that was sent.
-            evtApplyComplete.GetCompletionInfo(out cplConfig, out ConfigStatus2);
+            evtApplyComplete.GetCompletionInfo(out cplConfig, out completionStatus);
 
-            applyConfigPostProcessing(cplConfig, ConfigStatus2);
+            applyConfigPostProcessing(cplConfig, completionStatus);
 
         }
 
@@ -955,7 +955,7 @@ namespace CPLink3Config
 
                 // The XML is parsed against the installed lock symbol directory, before the
                 // extracted symbols are copied there.
-                CplConfig cplConfig = XmlSerializer.fromXmlFile(strTempDir + "\\CPLink3Config.xml", strLocksymbolDir);
+                CplConfig cplConfig = XmlSerializer.fromXmlFile(strTempDir + "\\" + strConfigXmlFileName, strLocksymbolDir);
                 if (cplConfig != null)
                 {
                     foreach (string locksymbol in Directory.GetFiles(strTempDirLocksymbols, "*.*", SearchOption.TopDirectoryOnly))
@@ -1069,7 +1069,7 @@ namespace CPLink3Config
             }
         }
 
-        private void openXmlFile_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+        private void openConfigFile_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // EndsWith is case-sensitive here, so a file whose extension differs only in case is
             // rejected and the dialog stays open.

@@ -47,15 +47,15 @@ namespace CPLink3Config
 		{
 			try
 			{
-                CPLink3ControlLib.ICplUsbBkDeviceHelper newInstance;
-                newInstance = new CPLink3ControlLib.CplUsbBkDeviceHelperClass();
+                CPLink3ControlLib.ICplUsbBkDeviceHelper usbBkDeviceHelper;
+                usbBkDeviceHelper = new CPLink3ControlLib.CplUsbBkDeviceHelperClass();
 
                 try
                 {
                     // sleep one second before writing operations
                     System.Threading.Thread.Sleep(1000);
                     // write the new device number to the usb-bk
-                    newInstance.WriteDeviceNumber(_UsbBkDeviceInfo, (byte)numericUpDown_DeviceNumber.Value);
+                    usbBkDeviceHelper.WriteDeviceNumber(_UsbBkDeviceInfo, (byte)numericUpDown_DeviceNumber.Value);
                 }
                 catch (Exception tmpEx)
                 {

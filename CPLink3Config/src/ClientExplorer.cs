@@ -694,7 +694,7 @@ namespace CPLink3Config
                 UseInterfaceClassNotProduct = true;      //default
 
                 //just examine first entry (interface info) in released uscbdeviceinfos entry
-                if (UsbDeviceInfo.UsbInterfaceInfos[0].InterfaceClass == 0x03)
+                if (UsbDeviceInfo.UsbInterfaceInfos[0].InterfaceClass == (byte)EUsbDeviceClass.HID)
                 {
                     //interfaceclass 0x03 = HID class
                     switch ((EHidDeviceProtocol)UsbDeviceInfo.UsbInterfaceInfos[0].InterfaceProtocol)
@@ -1081,8 +1081,8 @@ namespace CPLink3Config
 
                 if (selectedUsbDeviceNode != null )
                 {
-                    CplUsbBkDeviceInfo usbDeviceNode = (CplUsbBkDeviceInfo)selectedUsbDeviceNode.Tag;
-                    ChangeUsbBkDeviceNumber formChgUsbBkDevNumber = new ChangeUsbBkDeviceNumber(usbDeviceNode);
+                    CplUsbBkDeviceInfo usbBkDeviceInfo = (CplUsbBkDeviceInfo)selectedUsbDeviceNode.Tag;
+                    ChangeUsbBkDeviceNumber formChgUsbBkDevNumber = new ChangeUsbBkDeviceNumber(usbBkDeviceInfo);
                     //show modal
                     formChgUsbBkDevNumber.ShowDialog(this);
                 }
@@ -1094,9 +1094,9 @@ namespace CPLink3Config
                 //just enable item if device number is rw
                 if (selectedUsbDeviceNode != null)
                 {
-                    CplUsbBkDeviceInfo usbDeviceNode = (CplUsbBkDeviceInfo)selectedUsbDeviceNode.Tag;
+                    CplUsbBkDeviceInfo usbBkDeviceInfo = (CplUsbBkDeviceInfo)selectedUsbDeviceNode.Tag;
                     // The item is enabled only when the device reports its number as writable.
-                    changeUsbBkDeviceNumberToolStripMenuItem.Enabled = usbDeviceNode.DeviceNumberWritable;
+                    changeUsbBkDeviceNumberToolStripMenuItem.Enabled = usbBkDeviceInfo.DeviceNumberWritable;
                 }
             }
 
@@ -1454,8 +1454,8 @@ namespace CPLink3Config
                 item.Name = itemStr;
             }
 
-            ((ToolStripMenuItem)tsddb_OutputFilterClients.DropDownItems[0]).Checked = true;
-            tsddb_OutputFilterClients.Text = tsddb_OutputFilterClients.DropDownItems[0].Text;
+            ((ToolStripMenuItem)tsddb_OutputFilterClients.DropDownItems[(int)EOutputFilterClient.AllClients]).Checked = true;
+            tsddb_OutputFilterClients.Text = tsddb_OutputFilterClients.DropDownItems[(int)EOutputFilterClient.AllClients].Text;
 
             //ECplComponents
             item = null;
@@ -1479,8 +1479,8 @@ namespace CPLink3Config
 
             }
 
-            ((ToolStripMenuItem)tsddb_OutputFilterMsg.DropDownItems[0]).Checked = true;
-            tsddb_OutputFilterMsg.Text = tsddb_OutputFilterMsg.DropDownItems[0].Text;
+            ((ToolStripMenuItem)tsddb_OutputFilterMsg.DropDownItems[(int)EOutputFilterMessage.AllMessages]).Checked = true;
+            tsddb_OutputFilterMsg.Text = tsddb_OutputFilterMsg.DropDownItems[(int)EOutputFilterMessage.AllMessages].Text;
         }
 
         /// <summary>
@@ -1502,8 +1502,6 @@ namespace CPLink3Config
 
         private void  OutputPanelApplyFiltersOnRow(DataGridViewRow row)
         {
-            bool IncludeRowFiltered = true;
-
             //ok as are going to be displayed only for a single client at once
             //therefore we hide lines which do not belong to the selected client
             if ((((ToolStripMenuItem)tsddb_OutputFilterClients.DropDownItems[(int)EOutputFilterClient.OnlySelectedClient]).Checked)
@@ -1536,7 +1534,7 @@ namespace CPLink3Config
                     return; //!
                 }
 
-                row.Visible = IncludeRowFiltered;
+                row.Visible = true;
             }
         }
 

@@ -217,10 +217,10 @@ namespace CPLink3Config
 		{
 			// Keep the previous state before overwriting it, so enter and leave are raised only on
 			// a transition into or out of CplStateCodeOperating, not on every hub change.
-			CplStateOpState OperatingState = this.opState;
+			CplStateOpState previousOpState = this.opState;
 			this.opState = e.OpState;
 
-			if (OperatingState.Code == ECplOpStateCode.CplStateCodeOperating)
+			if (previousOpState.Code == ECplOpStateCode.CplStateCodeOperating)
 			{
 				if (e.OpState.Code != ECplOpStateCode.CplStateCodeOperating)
 				{ // We've left the Operating State!
@@ -355,12 +355,7 @@ namespace CPLink3Config
 		{
 			get
 			{
-				// Round-trips the uint through its decimal string to get a value for the IPAddress
-				// constructor, which takes a long.
-				string addr = Client.General.IpAddress.ToString();
-				uint tmp = uint.Parse(addr);
-				System.Net.IPAddress ipaddr = new System.Net.IPAddress(tmp);
-				return ipaddr.ToString();
+				return new System.Net.IPAddress(Client.General.IpAddress).ToString();
 			}
 			set
 			{

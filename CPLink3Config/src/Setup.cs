@@ -187,18 +187,16 @@ namespace CPLink3Config
 
         private void bt_RegisterShlExt_Click(object sender, EventArgs e)
         {
-            string args = string.Empty;
             // The path is quoted so that an install directory containing spaces reaches regsvr32
             // as a single argument. /s suppresses regsvr32's own dialogs.
-            args = "/s \"" + strExeDir + strShellExtSubPath + "\"";
+            string args = "/s \"" + strExeDir + strShellExtSubPath + "\"";
             Regsvr32Proc(args);
         }
 
         private void bt_DeregisterShlExt_Click(object sender, EventArgs e)
         {
-            string args = string.Empty;
             // /u unregisters the same DLL that the Activate button registers.
-            args = "/u /s \"" + strExeDir + strShellExtSubPath + "\"";
+            string args = "/u /s \"" + strExeDir + strShellExtSubPath + "\"";
             Regsvr32Proc(args);
         }
 

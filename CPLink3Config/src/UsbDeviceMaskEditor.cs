@@ -430,7 +430,7 @@ namespace CPLink3Config
             txt_devMaskProtocol.Clear();
 
             EUsbDeviceMaskPreset presetCode;
-            EUsbReservedPortsPreset presetCode2;
+            EUsbReservedPortsPreset reservedPortsPresetCode;
 
             if (!m_reservedPorts)
             {
@@ -493,14 +493,14 @@ namespace CPLink3Config
             else
             {
                 // The same index-to-enum rule applies to the reserved-ports preset list.
-                presetCode2 = (EUsbReservedPortsPreset)cb_DeviceMaskPresets.SelectedIndex;
-                switch (presetCode2)
+                reservedPortsPresetCode = (EUsbReservedPortsPreset)cb_DeviceMaskPresets.SelectedIndex;
+                switch (reservedPortsPresetCode)
                 {
                     case EUsbReservedPortsPreset.Custom:
                         break;
                     case EUsbReservedPortsPreset.eGalaxTouch:
 
-                        txt_devMaskName.Text = this.CreateUniqueMaskName(presetCode2);
+                        txt_devMaskName.Text = this.CreateUniqueMaskName(reservedPortsPresetCode);
                         txt_devMaskVID.Text = "0x0EEF";
                         txt_devMaskPID.Text = "0xC000";
 

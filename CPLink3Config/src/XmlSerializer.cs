@@ -12,7 +12,7 @@ namespace CPLink3Config
     {
         public static void toXmlFile(CplConfig config, string path)
         {
-            String version = Application.ProductVersion.ToString();
+            String version = Application.ProductVersion;
             XmlDocument document = new XmlDocument();
             XmlDeclaration dec = document.CreateXmlDeclaration("1.0", null, null);
             document.AppendChild(dec);
