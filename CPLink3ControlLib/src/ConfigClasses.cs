@@ -43,22 +43,22 @@ namespace CPLink3ControlLib
         /// A callback arriving with no delegate attached is dropped silently rather than raising a
         /// null reference.
         /// </summary>
-        public void Changed(object a, CplStateGraphicsClientChangedEventArgs b)
+        public void Changed(object Sender, CplStateGraphicsClientChangedEventArgs e)
         {
             if (this.m_ChangedDelegate != null)
             {
-                this.m_ChangedDelegate(a, b);
+                this.m_ChangedDelegate(Sender, e);
             }
         }
 
         /// <summary>
         /// Same rule as Changed: with no Error delegate attached the callback is ignored.
         /// </summary>
-        public void Error(object a, CplStateErrorEventArgs b)
+        public void Error(object Sender, CplStateErrorEventArgs e)
         {
             if (this.m_ErrorDelegate != null)
             {
-                this.m_ErrorDelegate(a, b);
+                this.m_ErrorDelegate(Sender, e);
             }
         }
 
@@ -77,7 +77,7 @@ namespace CPLink3ControlLib
     /// Coclass wrapper for this CLSID; without COM, the bodies of the members the program calls
     /// are in the host service's stand-in (stubs/CPLink3Control).
     /// </summary>
-    [Guid("7B6617D3-8E48-485A-8FEE-0FADABAA245C"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [Guid("7B6617D3-8E48-485A-8FEE-0FADABAA245C"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public partial class CplCfgClientClass : ICplCfgClient, CplCfgClient
     {
         /// <summary>
@@ -87,7 +87,7 @@ namespace CPLink3ControlLib
         public virtual partial void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgClient rhs);
     }
 
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("B92A09EC-7360-4092-BB90-1B9A95066FD5")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("B92A09EC-7360-4092-BB90-1B9A95066FD5")]
     public partial class CplCfgClientCollClass : ICplCfgClientColl, CplCfgClientColl, IEnumerable
     {
         [DispId(2)]
@@ -111,35 +111,35 @@ namespace CPLink3ControlLib
         public virtual extern void RemoveAll();
     }
 
-    [Guid("9721FB0F-71E4-4CC3-997A-D9E00E09A591"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [Guid("9721FB0F-71E4-4CC3-997A-D9E00E09A591"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public partial class CplCfgGeneralClass : ICplCfgGeneral, CplCfgGeneral
     {
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgGeneral rhs);
     }
 
-    [Guid("568D31E2-B250-4B99-96A1-4FE3E9DFEED3"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [Guid("568D31E2-B250-4B99-96A1-4FE3E9DFEED3"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public partial class CplCfgRemoteDisplayClass : ICplCfgRemoteDisplay, CplCfgRemoteDisplay
     {
         [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgRemoteDisplay rhs);
     }
 
-    [Guid("9976E6D6-9BE1-42DC-8BDB-4E3EA0230FD1"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [Guid("9976E6D6-9BE1-42DC-8BDB-4E3EA0230FD1"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public partial class CplCfgRemoteSerialServerClass : ICplCfgRemoteSerialServer, CplCfgRemoteSerialServer
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgRemoteSerialServer rhs);
     }
 
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("F4F95123-8392-43A7-B51B-B556BF9225ED")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("F4F95123-8392-43A7-B51B-B556BF9225ED")]
     public partial class CplCfgRemoteUsbServerClass : ICplCfgRemoteUsbServer, CplCfgRemoteUsbServer
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplCfgRemoteUsbServer rhs);
     }
 
-    [TypeLibType((short) 2), Guid("A48F5922-8991-4E82-9CD1-FF7867F1CA32"), ClassInterface((short) 0)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("A48F5922-8991-4E82-9CD1-FF7867F1CA32"), ClassInterface(ClassInterfaceType.None)]
     public partial class CplCommonClass : ICplCommon, CplCommon
     {
         [DispId(2)]
@@ -150,14 +150,14 @@ namespace CPLink3ControlLib
     /// Raises the events of _ICplConfigEvents; the double null terminator in the source-interface
     /// string is the list format ComSourceInterfaces expects.
     /// </summary>
-    [Guid("15ECBEAE-5797-42EC-BD97-735F155E75D5"), ClassInterface((short) 0), ComSourceInterfaces("CPLink3ControlLib._ICplConfigEvents\x0\0"), TypeLibType((short) 2)]
+    [Guid("15ECBEAE-5797-42EC-BD97-735F155E75D5"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("CPLink3ControlLib._ICplConfigEvents\x0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public partial class CplConfigClass : ICplConfig, CplConfig, _ICplConfigEvents_Event
     {
         [DispId(2)]
         public virtual partial void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplConfig rhs);
     }
 
-    [ClassInterface((short) 0), TypeLibType((short) 2), ComSourceInterfaces("CPLink3ControlLib._ICplConfigReaderEvents\x0\0"), Guid("3AA83A91-13F7-4DF1-B07D-56F26DDF113C")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("CPLink3ControlLib._ICplConfigReaderEvents\x0\0"), Guid("3AA83A91-13F7-4DF1-B07D-56F26DDF113C")]
     public partial class CplConfigReaderClass : ICplConfigReader, CplConfigReader, _ICplConfigReaderEvents_Event
     {
         /// <summary>
@@ -168,7 +168,7 @@ namespace CPLink3ControlLib
         public virtual partial void RetrieveConfig([Out, MarshalAs(UnmanagedType.Interface)] out CplConfig CplConfig, [In, MarshalAs(UnmanagedType.Interface), Out] ref CplConfigStatus ConfigStatus);
     }
 
-    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("537845AA-73F5-43D0-84ED-748AEAB22F7E")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("537845AA-73F5-43D0-84ED-748AEAB22F7E")]
     public partial class CplConfigValidatorClass : ICplConfigValidator, CplConfigValidator
     {
         /// <summary>
@@ -179,7 +179,7 @@ namespace CPLink3ControlLib
         public virtual extern void ValidateConfig([In, MarshalAs(UnmanagedType.Interface)] CplConfig CplConfig, [In, Out, MarshalAs(UnmanagedType.Interface)] ref CplConfigStatus ConfigStatus);
     }
 
-    [ClassInterface((short) 0), Guid("AD55083E-6002-473A-92D5-DE5F1771E981"), ComSourceInterfaces("CPLink3ControlLib._ICplConfigWriterEvents\x0\0"), TypeLibType((short) 2)]
+    [ClassInterface(ClassInterfaceType.None), Guid("AD55083E-6002-473A-92D5-DE5F1771E981"), ComSourceInterfaces("CPLink3ControlLib._ICplConfigWriterEvents\x0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public partial class CplConfigWriterClass : ICplConfigWriter, CplConfigWriter, _ICplConfigWriterEvents_Event
     {
         /// <summary>
@@ -191,7 +191,7 @@ namespace CPLink3ControlLib
         public virtual partial void ApplyConfigStart([In, MarshalAs(UnmanagedType.Interface)] CplConfig CplConfig, [In, MarshalAs(UnmanagedType.Interface), Out] ref CplConfigStatus ConfigStatus);
     }
 
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("E6404C84-5A24-4E68-B0B3-0A7E5F5C7BB6")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("E6404C84-5A24-4E68-B0B3-0A7E5F5C7BB6")]
     public partial class CplDisplayModeClass : ICplDisplayMode, CplDisplayMode
     {
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
@@ -204,7 +204,7 @@ namespace CPLink3ControlLib
         public virtual extern void GetWritableCopy([MarshalAs(UnmanagedType.Interface)] out CplDisplayModeWritable DisplayModeWritable);
     }
 
-    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("B5B92D09-2D96-4457-88F8-85B1A0CC1993")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("B5B92D09-2D96-4457-88F8-85B1A0CC1993")]
     public partial class CplDisplayModeCollClass : ICplDisplayModeColl, CplDisplayModeColl, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
@@ -213,7 +213,7 @@ namespace CPLink3ControlLib
         public virtual partial IEnumerator GetEnumerator();
     }
 
-    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("517CA628-AADB-4DB7-8030-44E6C80CC3E2")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("517CA628-AADB-4DB7-8030-44E6C80CC3E2")]
     public partial class CplDisplayModeWritableClass : ICplDisplayModeWritable, CplDisplayModeWritable
     {
         /// <summary>
@@ -224,7 +224,7 @@ namespace CPLink3ControlLib
         public virtual extern void DeepCopy([MarshalAs(UnmanagedType.Interface)] CplDisplayModeWritable rhs);
     }
 
-    [ClassInterface((short) 0), TypeLibType((short) 2), Guid("D39B66AF-B71C-425F-9E40-3B596B619A7B")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("D39B66AF-B71C-425F-9E40-3B596B619A7B")]
     public partial class CplDisplayPositionClass : ICplDisplayPosition, CplDisplayPosition
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
@@ -236,14 +236,14 @@ namespace CPLink3ControlLib
         public virtual extern void GetWritableCopy([MarshalAs(UnmanagedType.Interface)] out CplDisplayPositionWritable PositionWritable);
     }
 
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("01E003DC-873B-416C-A057-6275E3AE07B4")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("01E003DC-873B-416C-A057-6275E3AE07B4")]
     public partial class CplDisplayPositionWritableClass : ICplDisplayPositionWritable, CplDisplayPositionWritable
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([MarshalAs(UnmanagedType.Interface)] CplDisplayPositionWritable rhs);
     }
 
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("393393BB-FCA1-4CAB-907F-519D2606AF7F")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("393393BB-FCA1-4CAB-907F-519D2606AF7F")]
     public partial class CplDisplaySizeClass : ICplDisplaySize, CplDisplaySize
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
@@ -255,14 +255,14 @@ namespace CPLink3ControlLib
         public virtual extern void GetWritableCopy([MarshalAs(UnmanagedType.Interface)] out CplDisplaySizeWritable SizeWritable);
     }
 
-    [TypeLibType((short) 2), Guid("2764789F-5933-4590-90F3-56CAB52C7D2D"), ClassInterface((short) 0)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("2764789F-5933-4590-90F3-56CAB52C7D2D"), ClassInterface(ClassInterfaceType.None)]
     public partial class CplDisplaySizeWritableClass : ICplDisplaySizeWritable, CplDisplaySizeWritable
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void DeepCopy([In, MarshalAs(UnmanagedType.Interface)] CplDisplaySizeWritable rhs);
     }
 
-    [Guid("D85A4755-2785-426B-95C8-FA8C4906F374"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [Guid("D85A4755-2785-426B-95C8-FA8C4906F374"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public partial class CplHidFocusClass : ICplHidFocus, CplHidFocus
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]

@@ -18,7 +18,7 @@ namespace CPLink3ControlLib
             // The sixteen bytes are the IID of the event interface passed to FindConnectionPoint.
             tmpIID = new global::System.Guid(new byte[] { 206, 254, 201, 9, 114, 91, 190, 75, 166, 29, 28, 35, 70, 109, 17, 106 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -159,7 +159,7 @@ namespace CPLink3ControlLib
             global::System.Guid tmpIID;
             tmpIID = new global::System.Guid(new byte[] { 210, 136, 157, 146, 171, 52, 87, 77, 149, 206, 80, 77, 242, 51, 18, 112 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
@@ -226,7 +226,7 @@ namespace CPLink3ControlLib
             global::System.Guid tmpIID;
             tmpIID = new global::System.Guid(new byte[] { 183, 77, 139, 166, 170, 64, 109, 65, 136, 1, 249, 84, 7, 249, 203, 39 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 

@@ -5,10 +5,10 @@ namespace CPLink3ControlLib
     using System.Runtime.InteropServices;
     
     /// <summary>
-    /// Flag value 4288 marks the interface as dual, automation-compatible and dispatchable; calls
-    /// can go through the vtable or by DispId.
+    /// The flags mark the interface as dual and dispatchable; calls can go through the vtable or
+    /// by DispId.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("4F3A5B89-CBC1-43A6-BD01-755CCA4B545D")]
     [ComImport()]
     public interface ICplCfgClient

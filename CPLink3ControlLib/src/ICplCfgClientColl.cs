@@ -10,7 +10,7 @@ namespace CPLink3ControlLib
     /// IEnumerable.
     /// </summary>
     [Guid("8C19C43D-8656-4429-B337-3CE0B4C9236E")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplCfgClientColl : IEnumerable
     {

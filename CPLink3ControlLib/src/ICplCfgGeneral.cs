@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// General configuration section; the DispIds must match the native type library.
     /// </summary>
     [Guid("169CE1BF-F508-4972-BD4A-C1929C201336")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplCfgGeneral
     {

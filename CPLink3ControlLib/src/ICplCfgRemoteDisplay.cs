@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Configuration of a remote display; members are bound by DispId, not by order of declaration.
     /// </summary>
     [Guid("E1B6B5DA-365A-4317-8E8B-2CFFBB6B730C")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplCfgRemoteDisplay
     {

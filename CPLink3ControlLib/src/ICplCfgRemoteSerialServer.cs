@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Configuration of a remote serial server endpoint.
     /// </summary>
     [Guid("4C461165-6741-419F-BB4A-ED1F1DD367C0")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplCfgRemoteSerialServer
     {

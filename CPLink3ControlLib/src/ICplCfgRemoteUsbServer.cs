@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Configuration of a remote USB server endpoint.
     /// </summary>
     [Guid("293D88D4-3185-40EE-A2D8-4E2C668A4075")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplCfgRemoteUsbServer
     {

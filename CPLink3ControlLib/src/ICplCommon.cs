@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Common operations of the component not tied to one configuration object.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("94A30082-C3E6-4059-B6D0-36272253C03F")]
     [ComImport()]
     public interface ICplCommon

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Root configuration object passed to the reader, validator and writer.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("7C46FBC9-6ADE-4132-8EDF-DCD78D3734DA")]
     [ComImport()]
     public interface ICplConfig

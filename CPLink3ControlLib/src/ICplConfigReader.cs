@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Reads the active configuration from the component.
     /// </summary>
     [Guid("8CD34ADB-FBA3-456E-B3E7-B095D3305D16")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplConfigReader
     {

@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Checks a configuration without applying it.
     /// </summary>
     [Guid("FFA2E016-ABE1-4EB8-965A-4579F9D6F89E")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplConfigValidator
     {

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Starts applying a configuration to the component.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("BDFDE3EF-ECD7-416D-93DD-008A95FFAEC3")]
     [ComImport()]
     public interface ICplConfigWriter

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Read-only display mode; changes go through a writable copy.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("7CC620F0-FFB9-4E4A-A1BA-DCF0D293CB99")]
     [ComImport()]
     public interface ICplDisplayMode

@@ -9,7 +9,7 @@ namespace CPLink3ControlLib
     /// Enumerable collection of display modes, with no add or remove members.
     /// </summary>
     [Guid("B537D429-50D7-4857-AED9-D647D2CF71F5")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplDisplayModeColl : IEnumerable
     {

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Editable form of a display mode, obtained through GetWritableCopy.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("39819498-D40C-44D9-A6F1-AB3B9081DA59")]
     [ComImport()]
     public interface ICplDisplayModeWritable

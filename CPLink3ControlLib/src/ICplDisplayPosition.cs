@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Read-only display position; edit through a writable copy.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("5BF10BEF-FFFA-449C-9238-8BBBFED3F5B1")]
     [ComImport()]
     public interface ICplDisplayPosition

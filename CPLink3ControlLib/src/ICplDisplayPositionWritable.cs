@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Editable display position.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("CDBBE4BA-FA27-40F4-BA2C-7EC4672C1DE6")]
     [ComImport()]
     public interface ICplDisplayPositionWritable

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Read-only display size; edit through a writable copy.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("EF8ECB09-8DD6-4393-A103-CC40E2B41D7F")]
     [ComImport()]
     public interface ICplDisplaySize

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Editable display size.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("22B13AC5-0CD7-479A-A4A3-948D71CAA10A")]
     [ComImport()]
     public interface ICplDisplaySizeWritable

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Configuration object for input device focus.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("CD8B1C84-554B-4496-BE3B-C6514E772DD0")]
     [ComImport()]
     public interface ICplHidFocus

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Read-only description of one host display.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("55663FBF-4494-4EF3-A66C-C59BDDC6A56D")]
     [ComImport()]
     public interface ICplHostDisplay

@@ -9,7 +9,7 @@ namespace CPLink3ControlLib
     /// Read-only set of host displays.
     /// </summary>
     [Guid("82E4BE45-DBA7-423F-A971-73B476AF373C")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplHostDisplayColl : IEnumerable
     {

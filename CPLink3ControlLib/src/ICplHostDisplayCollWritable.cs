@@ -9,7 +9,7 @@ namespace CPLink3ControlLib
     /// Editable set of host displays, to be passed to Change.
     /// </summary>
     [Guid("E939559E-EABB-4384-8DFF-27222DAE9F5A")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplHostDisplayCollWritable : IEnumerable
     {

@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Applies host display settings to the host.
     /// </summary>
     [Guid("2C5A6599-75BF-402E-9247-E600733D4417")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplHostDisplaySettings
     {

@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Editable description of one host display.
     /// </summary>
     [Guid("AA9828B4-1C2C-4A64-B5CF-7468B93DE35F")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplHostDisplayWritable
     {

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Configuration of the lock symbol.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("D87E5884-B33D-411E-B416-4C975160A956")]
     [ComImport()]
     public interface ICplLockSymbol

@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Where the lock symbol is placed.
     /// </summary>
     [Guid("CD605420-650A-4302-90D9-251197AA2C5C")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplLockSymbolPosition
     {

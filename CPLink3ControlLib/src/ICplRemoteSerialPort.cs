@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Configuration of one remote serial port.
     /// </summary>
     [Guid("4AA18877-E4C7-42B4-90C0-4669ADB2B9A0")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplRemoteSerialPort
     {

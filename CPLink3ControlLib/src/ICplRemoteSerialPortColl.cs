@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Editable list of remote serial ports, laid out like the client collection.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("833B0670-5997-4B21-9590-31CADAE930EA")]
     [ComImport()]
     public interface ICplRemoteSerialPortColl : IEnumerable

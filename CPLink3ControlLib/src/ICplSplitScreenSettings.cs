@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Split screen configuration.
     /// </summary>
     [Guid("BD1E7308-4299-43F4-ABB0-988F1B2EB1C1")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplSplitScreenSettings
     {

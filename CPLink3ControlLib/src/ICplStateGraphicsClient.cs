@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// State of a graphics client as read back from the component.
     /// </summary>
     [Guid("7177A311-0EAA-43A9-9A08-0D7AE78768AE")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplStateGraphicsClient
     {

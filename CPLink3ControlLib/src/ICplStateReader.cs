@@ -8,7 +8,7 @@ namespace CPLink3ControlLib
     /// Reads the live state of devices, addressed by IP.
     /// </summary>
     [Guid("36352353-68F1-40A8-ABB5-9EF2ABFCFEE6")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICplStateReader
     {

@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// State of a serial port server.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [Guid("42489C55-9105-4F26-A31A-8AB75833A9E9")]
     [ComImport()]
     public interface ICplStateRemoteSerialPortServer

@@ -20,12 +20,12 @@ namespace CPLink3ControlLib
             this.m_ConfigChangedDelegate = null;
         }
         
-        public void ConfigChanged(CPLink3ControlLib.ECplConfigChangeCause a)
+        public void ConfigChanged(CPLink3ControlLib.ECplConfigChangeCause ChangeCause)
         {
 			// With no handler attached, the change notification is dropped silently.
 			if (m_ConfigChangedDelegate != null)
 			{
-                this.m_ConfigChangedDelegate(a);
+                this.m_ConfigChangedDelegate(ChangeCause);
                 return;
             }
         }

@@ -24,23 +24,23 @@ namespace CPLink3ControlLib
             this.m_ApplyConfigProgressDelegate = null;
         }
         
-        public void ApplyConfigComplete(CPLink3ControlLib.CplConfig a, CPLink3ControlLib.CplConfigStatus b)
+        public void ApplyConfigComplete(CPLink3ControlLib.CplConfig CplConfig, CPLink3ControlLib.CplConfigStatus ConfigStatus)
         {
 			// Either delegate may be null on its own, so each method checks only its own.
 			if (m_ApplyConfigCompleteDelegate != null)
 			{
-                this.m_ApplyConfigCompleteDelegate(a, b);
+                this.m_ApplyConfigCompleteDelegate(CplConfig, ConfigStatus);
                 return;
             }
         }
         
-        public void ApplyConfigProgress(byte a, string b)
+        public void ApplyConfigProgress(byte ProgressInPercent, string ProgressInfo)
         {
 			// Progress is dropped when no handler is set; the byte and message pass through
 			// unchanged.
 			if (m_ApplyConfigProgressDelegate != null)
 			{
-                this.m_ApplyConfigProgressDelegate(a, b);
+                this.m_ApplyConfigProgressDelegate(ProgressInPercent, ProgressInfo);
                 return;
             }
         }

@@ -23,21 +23,21 @@ namespace CPLink3ControlLib
             this.m_HidFocusChangeDelegate = null;
         }
         
-        public void Error(object a, CplStateErrorEventArgs b)
+        public void Error(object Sender, CplStateErrorEventArgs e)
         {
 			// Each notification is delivered only if its delegate has been set.
 			if (m_ErrorDelegate != null)
 			{
-                this.m_ErrorDelegate(a, b);
+                this.m_ErrorDelegate(Sender, e);
                 return;
             }
         }
         
-        public void HidFocusChange(object a, CplStateGlobalHidFocusChangeEventArgs b)
+        public void HidFocusChange(object Sender, CplStateGlobalHidFocusChangeEventArgs e)
         {
 			if (m_HidFocusChangeDelegate != null)
 			{
-                this.m_HidFocusChangeDelegate(a, b);
+                this.m_HidFocusChangeDelegate(Sender, e);
                 return;
             }
         }

@@ -25,23 +25,23 @@ namespace CPLink3ControlLib
             this.m_RemoteSerialPortServerChangeDelegate = null;
         }
         
-        public void Error(object a, CplStateErrorEventArgs b)
+        public void Error(object Sender, CplStateErrorEventArgs e)
         {
 			// A missing error handler means the error is ignored here rather than raised as an
 			// exception.
 			if (m_ErrorDelegate != null)
 			{
-                this.m_ErrorDelegate(a, b);
+                this.m_ErrorDelegate(Sender, e);
                 return;
             }
         }
         
-        public void RemoteSerialPortServerChange(object a, CplStateRemoteSerialPortServerChangeEventArgs b)
+        public void RemoteSerialPortServerChange(object Sender, CplStateRemoteSerialPortServerChangeEventArgs e)
         {
 			// Same rule for change notifications: no delegate, no call.
 			if (m_RemoteSerialPortServerChangeDelegate != null)
 			{
-                this.m_RemoteSerialPortServerChangeDelegate(a, b);
+                this.m_RemoteSerialPortServerChangeDelegate(Sender, e);
                 return;
             }
         }

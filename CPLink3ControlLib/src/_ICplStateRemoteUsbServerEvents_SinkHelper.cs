@@ -25,22 +25,22 @@ namespace CPLink3ControlLib
             this.m_UsbHubChangeDelegate = null;
         }
         
-        public void Error(object a, CplStateErrorEventArgs b)
+        public void Error(object Sender, CplStateErrorEventArgs e)
         {
 			// An unset delegate makes the notification a no-op instead of a null-reference
 			// exception thrown back into the caller.
 			if (m_ErrorDelegate != null)
 			{
-                this.m_ErrorDelegate(a, b);
+                this.m_ErrorDelegate(Sender, e);
                 return;
             }
         }
         
-        public void UsbHubChange(object a, CplStateRemoteUsbServerHubChangeEventArgs b)
+        public void UsbHubChange(object Sender, CplStateRemoteUsbServerHubChangeEventArgs e)
         {
 			if (m_UsbHubChangeDelegate != null)
 			{
-                this.m_UsbHubChangeDelegate(a, b);
+                this.m_UsbHubChangeDelegate(Sender, e);
                 return;
             }
         }

@@ -75,8 +75,8 @@ namespace CPLink3Config.Tests
             EditHost(h =>
             {
                 XmlElement gfx = (XmlElement)h.SelectSingleNode("/Host/Client[@IpAddress='192.0.2.10']/GraphicsClient");
-                ((XmlElement)gfx["OpState"]).SetAttribute("Code", "CplStateCodeError");
-                ((XmlElement)gfx["OpState"]).SetAttribute("Message", "Graphics client lost");
+                gfx["OpState"].SetAttribute("Code", "CplStateCodeError");
+                gfx["OpState"].SetAttribute("Message", "Graphics client lost");
                 XmlElement error = (XmlElement)gfx.AppendChild(h.CreateElement("ErrState"));
                 error.SetAttribute("Message", "Connection refused");
             });

@@ -76,7 +76,7 @@ namespace CPLink3Config.Tests
             Assert.Equal((ushort)0x9500, FirstUsb.UsbDeviceBlackList[0].ProductId);
             Assert.Equal(new[] { "eGalaxTouch EXC3000" }, Names(FirstUsb.UsbReservedPortList));
             CplRemoteSerialPortColl ports = Clients[0].Client.RemoteSerialServer.RemoteSerialPorts;
-            Assert.Equal(new[] { "COM3" }, Enumerable.Range(0, ports.Count).Select(i => ((ICplRemoteSerialPort)ports[i]).RemotePortName));
+            Assert.Equal(new[] { "COM3" }, Enumerable.Range(0, ports.Count).Select(i => ports[i].RemotePortName));
         }
     }
 

@@ -146,7 +146,7 @@ namespace CPLink3Config.Tests
         private static string[] Ports(CplCfgClient client)
         {
             CplRemoteSerialPortColl ports = client.RemoteSerialServer.RemoteSerialPorts;
-            return Enumerable.Range(0, ports.Count).Select(i => ((ICplRemoteSerialPort)ports[i]).RemotePortName).ToArray();
+            return Enumerable.Range(0, ports.Count).Select(i => ports[i].RemotePortName).ToArray();
         }
 
         /// <summary>A mouse press on the display's icon in the drawing area.</summary>

@@ -11,8 +11,8 @@ using Xunit;
 
 namespace CPLink3Config.Tests
 {
-    /// <summary>The main window's jobs: add, remove, the General tab, apply, undo, save, load, sort.</summary>
-    public class MainWindowJobsTest : MainWindowTest
+    /// <summary>The main window's commands: add, remove, the General tab, apply, undo, save, load, sort.</summary>
+    public class MainWindowCommandsTest : MainWindowTest
     {
         [Fact]
         public void AddClientAppendsAClientWithAFreeNameAndAddress()
