@@ -7,7 +7,7 @@ namespace CPLink3ControlLib
     /// <summary>
     /// Licence queries; Retrieve fills this object from the component.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
+    [TypeLibType(((short)(4288)))]
     [Guid("17A22A7F-A9E2-4C2B-AD95-861EE40CFB40")]
     [ComImport()]
     public interface ICplLicenseInfo
